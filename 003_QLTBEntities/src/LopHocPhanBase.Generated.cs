@@ -1,0 +1,24 @@
+#region Using Directives
+using System;
+using System.Xml.Serialization;
+
+
+using Microsoft.Practices.EnterpriseLibrary.Common.Utility;
+
+using QLTB.Entities;
+using QLTB.Entities.Validation;
+#endregion
+
+namespace QLTB.Entities
+{
+#region LopHocPhan
+/// <summary>
+/// This class represent a entity LopHocPhan in the QLTB layer.	
+/// </summary>
+[Serializable]
+[CLSCompliant(true)]
+public class LopHocPhan : LopHocPhanBase
+{
+}
+#endregion LopHocPhan
+} // end namespace

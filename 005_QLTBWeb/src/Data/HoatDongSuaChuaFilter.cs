@@ -1,0 +1,27 @@
+#region Using Directives
+using System;
+using System.Web.UI.WebControls;
+
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls.WebParts;
+
+using QLTB.Entities;
+using QLTB.Data;
+
+#endregion
+
+namespace QLTB.Web.Data
+{
+	#region HoatDongSuaChuaFilter
+
+	/// <summary>
+	/// Represents a filter that can be applied to the results of a Select Method of a ProviderDataSource of type QLTB.Entities.HoatDongSuaChua objects.
+	/// </summary>
+	[CLSCompliant(true)]
+	public class HoatDongSuaChuaFilter : SqlFilter<HoatDongSuaChuaColumn>
+	{
+	}
+	#endregion
+}

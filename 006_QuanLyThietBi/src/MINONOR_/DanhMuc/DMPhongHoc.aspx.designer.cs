@@ -1,0 +1,17 @@
+namespace QuanLyThietBi.MINONOR_.DanhMuc
+{
+    public partial class DMPhongHoc
+    {
+        protected global::System.Web.UI.UpdatePanel upPanel1;
+        protected global::System.Web.UI.WebControls.HiddenField H_CatalogId;
+        protected global::System.Web.UI.WebControls.DropDownList cboCanBo;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator2;
+        protected global::System.Web.UI.WebControls.TextBox txtTen;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator3;
+        protected global::System.Web.UI.WebControls.DropDownList cboKieu;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+        protected global::System.Web.UI.WebControls.Button cmdSave;
+        protected global::System.Web.UI.WebControls.GridView gridCatalog;
+        protected global::CutePager.Pager Pager1;
+    }
+}
