@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 using QLTB.Entities;
-using QLTB.Entities.Tracking;
 #endregion
 
 namespace QLTB.Entities

@@ -7,7 +7,6 @@ using System;
 using System.Xml.Serialization;
 
 using QLTB.Entities;
-using QLTB.Entities.Tracking;
 using QLTB.Entities.Validation;
 #endregion
 

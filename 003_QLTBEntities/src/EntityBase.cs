@@ -4,7 +4,6 @@
  */
 using System;
 using System.Xml.Serialization;
-using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 namespace QLTB.Entities{

@@ -45,4 +45,19 @@ namespace QLTB.Entities
 	}
 
 	public delegate void HoatDongSuaChuaEventHandler(object sender, HoatDongSuaChuaEventArgs e);
+
+	/// <summary>
+	/// An entity of the HoatDongSuaChua table; its members come from <see cref="HoatDongSuaChuaBase"/>.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class HoatDongSuaChua : HoatDongSuaChuaBase
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="HoatDongSuaChua"/> class.
+		/// </summary>
+		public HoatDongSuaChua() : base()
+		{
+		}
+	}
 }

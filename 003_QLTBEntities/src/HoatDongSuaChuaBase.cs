@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 
 using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Cryptography; 
 
 using QLTB.Entities;
 using QLTB.Entities.Validation;
@@ -25,7 +24,7 @@ namespace QLTB.Entities
 	/// This Object represents the properties and methods of a <see cref="HoatDongSuaChuaTable"/> row in the DataBase.
 	/// </summary>
 	[Serializable, CLSCompliant(true), DataObject]	
-	public abstract partial class HoatDongSuaChuaBase : EntityBase, IHoatDongSuaChua, IEntityId<HoatDongSuaChuaKey>
+	public abstract partial class HoatDongSuaChuaBase : EntityBase, IHoatDongSuaChua, IEntityId<HoatDongSuaChuaKey>, IEntity, ICloneable, ICloneableEx, IEditableObject, IComponent, IDisposable, INotifyPropertyChanged
 	{
 		#region Constructors
 		/// <summary>

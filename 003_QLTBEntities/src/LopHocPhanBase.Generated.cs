@@ -3,7 +3,6 @@ using System;
 using System.Xml.Serialization;
 
 
-using Microsoft.Practices.EnterpriseLibrary.Common.Utility;
 
 using QLTB.Entities;
 using QLTB.Entities.Validation;

@@ -20,7 +20,6 @@ using System.Xml.Serialization;
 
 
 using System.Collections.Generic;
-using Microsoft.Practices.EnterpriseLibrary.Common.Utility;
 
 using QLTB.Entities;
 using QLTB.Entities.Validation;
@@ -33,7 +32,7 @@ namespace QLTB.Entities
 [CLSCompliant(true)]
 [DataObject]
 public abstract class PhongHocBase : EntityBase, IPhongHoc
-		, IEntityId<PhongHocKey>
+		, IEntityId<PhongHocKey>, IEntity, ICloneable, ICloneableEx, IEditableObject, IComponent, IDisposable, INotifyPropertyChanged
 {
 
 	#region Variable Declarations

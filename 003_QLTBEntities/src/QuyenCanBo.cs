@@ -19,7 +19,6 @@ using System.Text;
 using System.Xml.Serialization;
 
 using QLTB.Entities;
-using QLTB.Entities.Tracking;
 using QLTB.Entities.Validation;
 #endregion
 
@@ -863,6 +862,9 @@ namespace QLTB.Entities
 	
 	#region QuyenCanBoColumn Enum
 
+	// QuyenCanBoColumn stands twice: the copy in QuyenCanBoColumn.cs is built (1-based, as the
+	// providers read columns at (int)column - 1); this 0-based copy is left out of the build.
+#if QUYENCANBOCOLUMN_ZERO_BASED
 	/// <summary>
 	/// Enumerate the QuyenCanBo columns.
 	/// </summary>
@@ -876,7 +878,22 @@ namespace QLTB.Entities
 		MaQuyen,
 		TenQuyen
 	}//End enum
+#endif
 
 	#endregion QuyenCanBoColumn Enum
 
+	/// <summary>
+	/// An entity of the QuyenCanBo table; its members come from <see cref="QuyenCanBoBase"/>.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class QuyenCanBo : QuyenCanBoBase
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="QuyenCanBo"/> class.
+		/// </summary>
+		public QuyenCanBo() : base()
+		{
+		}
+	}
 } // end namespace

@@ -28,7 +28,7 @@ namespace QLTB.Entities
 	/// event, data and helper methods.
 	/// </summary>
 	[Serializable, DataObject, CLSCompliant(true)]
-	public abstract partial class SinhVienBase : EntityBase, ISinhVien, IEntityId<SinhVienKey>, IEntity, System.ComponentModel.IEditableObject, System.ComponentModel.IComponent, System.IDisposable, System.ComponentModel.INotifyPropertyChanged, System.ICloneable, System.IComparable, ICloneableEx
+	public abstract partial class SinhVienBase : EntityBase, ISinhVien, IEntityId<SinhVienKey>, IEntity, System.ComponentModel.IEditableObject, System.ComponentModel.IComponent, System.IDisposable, System.ComponentModel.INotifyPropertyChanged, System.ICloneable, ICloneableEx
 	{
 		#region Variable Declarations
 
