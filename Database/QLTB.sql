@@ -1378,7 +1378,7 @@ GO
 -- GiaiDap
 
 CREATE PROCEDURE dbo.GiaiDap_Insert
-	@MaLienHe int OUTPUT,
+	@MaLienHe int,
 	@NoiDung nvarchar(500),
 	@MaCanBo varchar(12),
 	@NgayCapNhat datetime

@@ -48,6 +48,7 @@ http {
 		listen 127.0.0.1:$web_port;
 		root $top/006_QuanLyThietBi/src;
 		index Default.aspx;
+		location ^~ /bin/ { return 404; }
 		location / {
 			fastcgi_index Default.aspx;
 			fastcgi_pass 127.0.0.1:$fcgi_port;

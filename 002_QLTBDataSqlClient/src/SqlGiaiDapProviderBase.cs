@@ -585,8 +585,7 @@ namespace QLTB.Data.SqlClient
 			bulkCopy.DestinationTableName = "GiaiDap";
 			
 			DataTable dt = new DataTable();
-			// MaLienHe is copied from the entity as is, unlike Insert, which lets the server
-			// generate it.
+			// MaLienHe is copied from the entity as is, as Insert sends it.
 			DataColumn MaLienHeColumn = dt.Columns.Add("MaLienHe", typeof(System.Int32));
 			MaLienHeColumn.AllowDBNull = false;
 			DataColumn NoiDungColumn = dt.Columns.Add("NoiDung", typeof(System.String));
@@ -635,15 +634,14 @@ namespace QLTB.Data.SqlClient
 		///</summary>
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
 		/// <param name="entity"></param>
-		/// <remarks>This method does not insert values in the [MaLienHe] column as it is an Auto Generated Primary Key column.</remarks>		
+		/// <remarks>The [MaLienHe] value is the LienHe's, set by the caller.</remarks>
 		public override  bool Insert(TransactionManager transactionManager, GiaiDap entity)
 		{
 	
 			SqlDatabase database = new SqlDatabase(_connectionString);			
 			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.GiaiDap_Insert", this.UseStoredProcedure);
-			// The key is an output parameter of size 4 bytes (Int32), filled in by the procedure
-			// with the generated value.
-			database.AddOutParameter(commandWrapper, "@MaLienHe", DbType.Int32, 4);
+			// The key is the LienHe's, set by the caller, and is sent in as the BulkInsert does.
+			database.AddInParameter(commandWrapper, "@MaLienHe", DbType.Int32, entity.MaLienHe);
 			database.AddInParameter(commandWrapper, "@NoiDung", DbType.String, entity.NoiDung);
 			database.AddInParameter(commandWrapper, "@MaCanBo", DbType.AnsiString, entity.MaCanBo);
 			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, entity.NgayCapNhat);
@@ -659,10 +657,6 @@ namespace QLTB.Data.SqlClient
 				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
-			object _ent = database.GetParameterValue(commandWrapper, "@MaLienHe");
-			// The cast throws if the procedure leaves the output null, for example when no row was
-			// inserted.
-			entity.MaLienHe = (int)_ent;
 			entity.AcceptChanges();
 			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));
 			return Convert.ToBoolean(results);

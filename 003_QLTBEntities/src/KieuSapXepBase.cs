@@ -19,7 +19,7 @@ namespace QLTB.Entities
 	[Serializable]
 	[DataObject]
 	[CLSCompliant(true)]
-	public abstract class KieuSapXepBase : EntityBase, IKieuSapXep, IEntityId<KieuSapXepKey>, ICloneable, ICloneableEx
+	public abstract class KieuSapXepBase : EntityBase, IKieuSapXep, IEntityId<KieuSapXepKey>, ICloneable, ICloneableEx, IDisposable
 	{
 		private KieuSapXepEntityData entityData = new KieuSapXepEntityData();
 
@@ -206,6 +206,14 @@ namespace QLTB.Entities
 		public override void CancelChanges()
 		{
 			entityData = (_originalData != null) ? _originalData.Clone(null) : new KieuSapXepEntityData();
+		}
+
+		/// <summary>
+		/// Detaches the entity from its list (the site disposes it in a using block).
+		/// </summary>
+		public virtual void Dispose()
+		{
+			parentCollection = null;
 		}
 
 		#endregion

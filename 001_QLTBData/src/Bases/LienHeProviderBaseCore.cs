@@ -266,7 +266,7 @@ namespace QLTB.Data.Bases
 					// Tracking key has the form "LienHe|<id>", e.g. id 12 gives "LienHe|12", so
 					// one instance is shared per row.
 					key = new System.Text.StringBuilder("LienHe")
-					.Append("|").Append((System.Int32)reader[(int)LienHeColumn.MaLienHe])
+					.Append("|").Append((System.Int32)reader[(int)LienHeColumn.MaLienHe - 1])
 					.ToString();
 					c = EntityManager.LocateOrCreate<LienHe>(
 					key.ToString(),
@@ -291,14 +291,14 @@ namespace QLTB.Data.Bases
 					)))
 				{
 					c.SuppressEntityEvents = true;
-					c.MaLienHe = (System.Int32)reader[(int)LienHeColumn.MaLienHe];
+					c.MaLienHe = (System.Int32)reader[(int)LienHeColumn.MaLienHe - 1];
 					// Only the title and content columns are null-checked; the staff code, date
 					// and status columns are cast directly, so a NULL in them throws.
-					c.TieuDe = (reader.IsDBNull(((int)LienHeColumn.TieuDe)))?null:(System.String)reader[(int)LienHeColumn.TieuDe];
-					c.NoiDung = (reader.IsDBNull(((int)LienHeColumn.NoiDung)))?null:(System.String)reader[(int)LienHeColumn.NoiDung];
-					c.MaCanBo = (System.String)reader[(int)LienHeColumn.MaCanBo];
-					c.NgayCapNhat = (System.DateTime)reader[(int)LienHeColumn.NgayCapNhat];
-					c.TrangThai = (System.Boolean)reader[(int)LienHeColumn.TrangThai];
+					c.TieuDe = (reader.IsDBNull(((int)LienHeColumn.TieuDe - 1)))?null:(System.String)reader[(int)LienHeColumn.TieuDe - 1];
+					c.NoiDung = (reader.IsDBNull(((int)LienHeColumn.NoiDung - 1)))?null:(System.String)reader[(int)LienHeColumn.NoiDung - 1];
+					c.MaCanBo = (System.String)reader[(int)LienHeColumn.MaCanBo - 1];
+					c.NgayCapNhat = (System.DateTime)reader[(int)LienHeColumn.NgayCapNhat - 1];
+					c.TrangThai = (System.Boolean)reader[(int)LienHeColumn.TrangThai - 1];
 					c.EntityTrackingKey = key;
 					// Accepts the loaded values as the unchanged baseline so they are not saved
 					// back as edits.
@@ -321,12 +321,12 @@ namespace QLTB.Data.Bases
 			if (!reader.Read())
 				return;
 			
-			entity.MaLienHe = (System.Int32)reader[(int)LienHeColumn.MaLienHe];
-			entity.TieuDe = (reader.IsDBNull(((int)LienHeColumn.TieuDe)))?null:(System.String)reader[(int)LienHeColumn.TieuDe];
-			entity.NoiDung = (reader.IsDBNull(((int)LienHeColumn.NoiDung)))?null:(System.String)reader[(int)LienHeColumn.NoiDung];
-			entity.MaCanBo = (System.String)reader[(int)LienHeColumn.MaCanBo];
-			entity.NgayCapNhat = (System.DateTime)reader[(int)LienHeColumn.NgayCapNhat];
-			entity.TrangThai = (System.Boolean)reader[(int)LienHeColumn.TrangThai];
+			entity.MaLienHe = (System.Int32)reader[(int)LienHeColumn.MaLienHe - 1];
+			entity.TieuDe = (reader.IsDBNull(((int)LienHeColumn.TieuDe - 1)))?null:(System.String)reader[(int)LienHeColumn.TieuDe - 1];
+			entity.NoiDung = (reader.IsDBNull(((int)LienHeColumn.NoiDung - 1)))?null:(System.String)reader[(int)LienHeColumn.NoiDung - 1];
+			entity.MaCanBo = (System.String)reader[(int)LienHeColumn.MaCanBo - 1];
+			entity.NgayCapNhat = (System.DateTime)reader[(int)LienHeColumn.NgayCapNhat - 1];
+			entity.TrangThai = (System.Boolean)reader[(int)LienHeColumn.TrangThai - 1];
 			entity.AcceptChanges();
 		}
 		

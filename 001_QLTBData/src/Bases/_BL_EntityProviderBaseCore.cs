@@ -194,7 +194,7 @@ namespace QLTB.Data.Bases
 					// "LoaiTinhTrang|7", so the entity manager can return one shared instance per
 					// row.
 					key = new System.Text.StringBuilder("LoaiTinhTrang")
-					.Append("|").Append((System.Int32)reader[(int)LoaiTinhTrangColumn.MaLoaiTinhTrang])
+					.Append("|").Append((System.Int32)reader[(int)LoaiTinhTrangColumn.MaLoaiTinhTrang - 1])
 					.ToString();
 					c = EntityManager.LocateOrCreate<LoaiTinhTrang>(
 					key.ToString(),
@@ -221,10 +221,10 @@ namespace QLTB.Data.Bases
 					// Events are suppressed while columns are copied so each assignment raises no
 					// change notification; they must be re-enabled afterwards.
 					c.SuppressEntityEvents = true;
-					c.MaLoaiTinhTrang = (System.Int32)reader[(int)LoaiTinhTrangColumn.MaLoaiTinhTrang];
+					c.MaLoaiTinhTrang = (System.Int32)reader[(int)LoaiTinhTrangColumn.MaLoaiTinhTrang - 1];
 					// A database NULL name becomes a null string; a direct cast of DBNull would
 					// throw.
-					c.TenLoaiTinhTrang = (reader.IsDBNull(((int)LoaiTinhTrangColumn.TenLoaiTinhTrang)))?null:(System.String)reader[(int)LoaiTinhTrangColumn.TenLoaiTinhTrang];
+					c.TenLoaiTinhTrang = (reader.IsDBNull(((int)LoaiTinhTrangColumn.TenLoaiTinhTrang - 1)))?null:(System.String)reader[(int)LoaiTinhTrangColumn.TenLoaiTinhTrang - 1];
 					c.EntityTrackingKey = key;
 					// Marks the freshly loaded values as the unchanged baseline so they are not
 					// later saved as edits.
@@ -248,8 +248,8 @@ namespace QLTB.Data.Bases
 			if (!reader.Read())
 				return;
 			
-			entity.MaLoaiTinhTrang = (System.Int32)reader[(int)LoaiTinhTrangColumn.MaLoaiTinhTrang];
-			entity.TenLoaiTinhTrang = (reader.IsDBNull(((int)LoaiTinhTrangColumn.TenLoaiTinhTrang)))?null:(System.String)reader[(int)LoaiTinhTrangColumn.TenLoaiTinhTrang];
+			entity.MaLoaiTinhTrang = (System.Int32)reader[(int)LoaiTinhTrangColumn.MaLoaiTinhTrang - 1];
+			entity.TenLoaiTinhTrang = (reader.IsDBNull(((int)LoaiTinhTrangColumn.TenLoaiTinhTrang - 1)))?null:(System.String)reader[(int)LoaiTinhTrangColumn.TenLoaiTinhTrang - 1];
 			entity.AcceptChanges();
 		}
 		

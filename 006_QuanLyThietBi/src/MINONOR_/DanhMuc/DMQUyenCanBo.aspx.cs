@@ -50,7 +50,7 @@ namespace QuanLyThietBi.MINONOR_.DanhMuc
 
         
 
-        protected void Pager1_Command(object sender, CommandEventArgs e)
+        protected void Pager1_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
         {
             try
             {

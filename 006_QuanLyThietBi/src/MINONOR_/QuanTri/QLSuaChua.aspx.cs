@@ -75,7 +75,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             else
                 Pager1.Visible = false;
         }
-        protected void Pager1_Command(object sender, CommandEventArgs e)
+        protected void Pager1_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
         {
             int currnetPageIndx = Convert.ToInt32(e.CommandArgument);
             Pager1.CurrentIndex = currnetPageIndx;

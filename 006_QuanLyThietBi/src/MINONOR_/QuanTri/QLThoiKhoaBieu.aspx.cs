@@ -44,7 +44,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             else Pager2.Visible = false;
         }
 
-        protected void Pager2_Command(object sender, CommandEventArgs e)
+        protected void Pager2_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
         {
             int intCurrentIndex = Convert.ToInt32(e.CommandArgument);
             Pager2.CurrentIndex = intCurrentIndex;
