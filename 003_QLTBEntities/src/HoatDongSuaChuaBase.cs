@@ -499,9 +499,11 @@ namespace QLTB.Entities
 				newHoatDongSuaChua.MaThietBiSource = existingCopies[this.MaThietBiSource] as QLTB.Entities.ThietBi;
 			else 
 				newHoatDongSuaChua.MaThietBiSource = MakeCopyOf(this.MaThietBiSource, existingCopies) as QLTB.Entities.ThietBi;
-			// The child is not looked up here. It goes straight to MakeCopyOf with the dictionary,
-			// and a null child gives null.
-			newHoatDongSuaChua.ChiTietHoatDongSuaChua = (QLTB.Entities.ChiTietHoatDongSuaChua)MakeCopyOf(this.ChiTietHoatDongSuaChua, existingCopies);
+			// A child already copied in this graph is reused; a null child gives null.
+			if (this.ChiTietHoatDongSuaChua != null && existingCopies.Contains(this.ChiTietHoatDongSuaChua))
+				newHoatDongSuaChua.ChiTietHoatDongSuaChua = existingCopies[this.ChiTietHoatDongSuaChua] as QLTB.Entities.ChiTietHoatDongSuaChua;
+			else
+				newHoatDongSuaChua.ChiTietHoatDongSuaChua = (QLTB.Entities.ChiTietHoatDongSuaChua)MakeCopyOf(this.ChiTietHoatDongSuaChua, existingCopies);
 			
 			
 			// This must follow the property copies. Those setters move an Unchanged entity to

@@ -32,6 +32,14 @@ namespace QLTB.Tests.Entities
 			Assert.NotSame(giaiDap, deep.GiaiDap);
 			Assert.Equal("May hong", deep.TieuDe);
 
+			// A repair's detail met again through its repair is not copied twice.
+			HoatDongSuaChua hd = new HoatDongSuaChua();
+			ChiTietHoatDongSuaChua ct = new ChiTietHoatDongSuaChua();
+			hd.ChiTietHoatDongSuaChua = ct;
+			ct.MaHoatDongSuaChuaSource = hd;
+			ChiTietHoatDongSuaChua ctCopy = ct.Copy();
+			Assert.Same(ctCopy, ctCopy.MaHoatDongSuaChuaSource.ChiTietHoatDongSuaChua);
+
 			CauHinhMail mail = new CauHinhMail();
 			mail.TenMail = "a@b.vn";
 			CauHinhMail clone = (CauHinhMail)mail.Clone();
