@@ -1,10 +1,6 @@
 using System;
 using System.ComponentModel;
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 using QLTB.Entities;
 using QLTB.Data;
 using QLTB.Data.Bases;
@@ -133,8 +129,8 @@ namespace QLTB.Services
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
                 NetTiersProvider DataRepository = ConnectionScope.Current.DataProvider;
 				// The lookup returns one entity, but it goes through the paged provider call.
-				// totalCount is passed by ref so the provider can overwrite the -1 set above.
-				entity = DataRepository.CauHinhMailProvider.GetByTenMail(transactionManager, _tenMail, start, pageLength, ref totalCount);
+				// The provider sets totalCount, replacing the -1 set above.
+				entity = DataRepository.CauHinhMailProvider.GetByTenMail(transactionManager, _tenMail, start, pageLength, out totalCount);
             }
 			catch (Exception e)
 			{
@@ -191,7 +187,7 @@ namespace QLTB.Services
                 NetTiersProvider DataRepository = ConnectionScope.Current.DataProvider;
 				// If this fails and the policy swallows the error, entity stays null and
 				// totalCount stays -1.
-				entity = DataRepository.CauHinhMailProvider.GetById(transactionManager, _id, start, pageLength, ref totalCount);
+				entity = DataRepository.CauHinhMailProvider.GetById(transactionManager, _id, start, pageLength, out totalCount);
             }
 			catch (Exception e)
 			{
