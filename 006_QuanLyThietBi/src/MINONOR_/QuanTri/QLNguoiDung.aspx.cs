@@ -141,7 +141,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             try
             {
                 string tenTruyCap = Common.StandardString(txtTenDangNhap.Text);               
-                if (H_CatalogId.Value.Length == 0 && DataRepository.NguoiDungProvider.GetByTenTruyCap(tenTruyCap) != null)
+                if (H_CatalogId.Value == "0" && DataRepository.NguoiDungProvider.GetByTenTruyCap(tenTruyCap) != null)
                 {
                     //Tên đăng nhập đã có trong csdl và đó là thêm
                     ScriptManager.RegisterStartupScript(upPanel1, this.GetType(), "Thất Bại", Constant.TENTRUYCAPDATONTAI, true);
@@ -189,6 +189,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
 
         public void reSet()
         {
+            H_CatalogId.Value = "0";
             txtTenDangNhap.Text = "";
             txtMatKhau.Text = "";
             txtHoTen.Text = "";

@@ -1,0 +1,44 @@
+<%@ Page Title="Danh mục loại tình trạng" Language="C#" MasterPageFile="~/MINONOR_/HeThongMaster.Master" AutoEventWireup="true" CodeBehind="DMLoaiTinhTrang.aspx.cs" Inherits="QuanLyThietBi.MINONOR_.DanhMuc.DMLoaiTinhTrang" %>
+
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:UpdatePanel ID="upPanel1" runat="server">
+        <ContentTemplate>
+            <h2>Danh mục loại tình trạng</h2>
+            <asp:HiddenField ID="H_CatalogId" runat="server" Value="0" />
+            <table>
+                <tr>
+                    <td>Tên loại tình trạng</td>
+                    <td>
+                        <asp:TextBox ID="txtTen" runat="server" MaxLength="100" Width="300px" />
+                        <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtTen" ValidationGroup="DanhMuc" ErrorMessage="Nhập tên loại tình trạng" Display="Dynamic" />
+                    </td>
+                </tr>
+                <tr>
+                    <td></td>
+                    <td>
+                        <asp:Button ID="cmdSave" runat="server" Text="Lưu" OnClick="cmdSave_Click" ValidationGroup="DanhMuc" />
+                        <asp:Button ID="cmdReset" runat="server" Text="Làm mới" OnClick="cmdReset_Click" CausesValidation="false" />
+                    </td>
+                </tr>
+            </table>
+            <asp:GridView ID="gridCatalog" runat="server" AutoGenerateColumns="false" Width="100%"
+                OnRowDataBound="gridCatalog_RowDataBound" OnRowCommand="gridCatalog_RowCommand" OnRowDeleting="gridCatalog_RowDeleting">
+                <Columns>
+                    <asp:TemplateField HeaderText="Tên loại tình trạng">
+                        <ItemTemplate>
+                            <asp:LinkButton ID="cmdSelect" runat="server" CommandName="Select" CommandArgument='<%# Eval("MaLoaiTinhTrang") %>' CausesValidation="false" Text='<%# Eval("TenLoaiTinhTrang") %>' />
+                        </ItemTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField HeaderText="Xóa">
+                        <ItemTemplate>
+                            <asp:ImageButton ID="cmdDelete" runat="server" ImageUrl="~/Images/redx.png" AlternateText="Xóa" CommandName="Delete" CommandArgument='<%# Eval("MaLoaiTinhTrang") %>' CausesValidation="false" />
+                        </ItemTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+            <cc1:Pager ID="Pager1" runat="server" PageSize="10" OnCommand="Pager1_Command" />
+        </ContentTemplate>
+    </asp:UpdatePanel>
+</asp:Content>

@@ -1,0 +1,64 @@
+<%@ Page Title="Danh mục phòng học" Language="C#" MasterPageFile="~/MINONOR_/HeThongMaster.Master" AutoEventWireup="true" CodeBehind="DMPhongHoc.aspx.cs" Inherits="QuanLyThietBi.MINONOR_.DanhMuc.DMPhongHoc" %>
+
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:UpdatePanel ID="upPanel1" runat="server">
+        <ContentTemplate>
+            <h2>Danh mục phòng học</h2>
+            <asp:HiddenField ID="H_CatalogId" runat="server" Value="0" />
+            <table>
+                <tr>
+                    <td>Cán bộ quản lý</td>
+                    <td>
+                        <asp:DropDownList ID="cboCanBo" runat="server" />
+                        <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="cboCanBo" InitialValue="0" ValidationGroup="DanhMuc" ErrorMessage="Chọn cán bộ quản lý" Display="Dynamic" />
+                    </td>
+                </tr>
+                <tr>
+                    <td>Tên phòng</td>
+                    <td>
+                        <asp:TextBox ID="txtTen" runat="server" MaxLength="100" Width="300px" />
+                        <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtTen" ValidationGroup="DanhMuc" ErrorMessage="Nhập tên phòng" Display="Dynamic" />
+                    </td>
+                </tr>
+                <tr>
+                    <td>Kiểu sắp xếp</td>
+                    <td>
+                        <asp:DropDownList ID="cboKieu" runat="server" />
+                        <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="cboKieu" InitialValue="0" ValidationGroup="DanhMuc" ErrorMessage="Chọn kiểu sắp xếp" Display="Dynamic" />
+                    </td>
+                </tr>
+                <tr>
+                    <td></td>
+                    <td>
+                        <asp:Button ID="cmdSave" runat="server" Text="Lưu" OnClick="cmdSave_Click" ValidationGroup="DanhMuc" />
+                        <asp:Button ID="cmdReset" runat="server" Text="Làm mới" OnClick="cmdReset_Click" CausesValidation="false" />
+                    </td>
+                </tr>
+            </table>
+            <asp:GridView ID="gridCatalog" runat="server" AutoGenerateColumns="false" Width="100%"
+                OnRowDataBound="gridCatalog_RowDataBound" OnRowCommand="gridCatalog_RowCommand" OnRowDeleting="gridCatalog_RowDeleting">
+                <Columns>
+                    <asp:TemplateField HeaderText="Tên phòng">
+                        <ItemTemplate>
+                            <asp:LinkButton ID="cmdSelect" runat="server" CommandName="Select" CommandArgument='<%# Eval("MaPhong") %>' CausesValidation="false" Text='<%# Eval("TenPhong") %>' />
+                        </ItemTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField HeaderText="Kiểu sắp xếp">
+                        <ItemTemplate><%# GetKieuSapXep(Eval("MaKieu")) %></ItemTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField HeaderText="Cán bộ quản lý">
+                        <ItemTemplate><%# GetCanBo(Eval("MaCanBo")) %></ItemTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField HeaderText="Xóa">
+                        <ItemTemplate>
+                            <asp:ImageButton ID="cmdDelete" runat="server" ImageUrl="~/Images/redx.png" AlternateText="Xóa" CommandName="Delete" CommandArgument='<%# Eval("MaPhong") %>' CausesValidation="false" />
+                        </ItemTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+            <cc1:Pager ID="Pager1" runat="server" PageSize="10" OnCommand="Pager1_Command" />
+        </ContentTemplate>
+    </asp:UpdatePanel>
+</asp:Content>
