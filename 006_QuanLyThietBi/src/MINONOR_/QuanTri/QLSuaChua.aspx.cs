@@ -285,7 +285,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                 cmdReport.Visible = true;
                 cmdLuu.Visible = false;
                 HoatDongSuaChua hdsc = DataRepository.HoatDongSuaChuaProvider.GetByMaHoatDongSuaChua(idHDSC);
-                H_NgayCapNhat.Value = hdsc.NgayCapNhat.ToString();
+                H_NgayCapNhat.Value = hdsc.NgayCapNhat.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 H_MaThietBi.Value = hdsc.MaThietBi.ToString();
                 ThietBi tb = DataRepository.ThietBiProvider.GetByMaThietBi(hdsc.MaThietBi);
                 PhongHoc phong = DataRepository.PhongHocProvider.GetByMaPhong(tb.MaPhong);
@@ -320,8 +320,8 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             // TrangThai on the report is always stored as false here; the device's working state
             // goes to ThietBi further down.
             hdsc.TrangThai = false;
-            // NgayCapNhat goes back through the Common helpers so it can be parsed as dd/MM/yyyy.
-            hdsc.NgayCapNhat = DateTime.ParseExact(Common.StandardString(Common.thayTheChuoiNgay(H_NgayCapNhat.Value)), "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            // NgayCapNhat was kept as dd/MM/yyyy (Common.thayTheChuoiNgay swapped day and month for days 1-11).
+            hdsc.NgayCapNhat = DateTime.ParseExact(Common.StandardString(H_NgayCapNhat.Value), "dd/MM/yyyy", CultureInfo.InvariantCulture);
             hdsc.GhiChu = txtGhiChu.Text;
             hdsc.MaCanBo = cboCanBo.SelectedValue;
             flag = DataRepository.HoatDongSuaChuaProvider.Update(hdsc);
