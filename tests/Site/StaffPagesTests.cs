@@ -34,8 +34,8 @@ namespace QLTB.Tests.Site
 		/// <summary>A new staff member with the given MaQuyen (password "mk"); returns MaCanBo, also the user name.</summary>
 		static string NewStaff(int quyen)
 		{
-			while (Convert.ToInt32(Sql("SELECT COUNT(*) FROM QuyenCanBo WHERE MaQuyen=@p0", quyen)) == 0)
-				Sql("INSERT INTO QuyenCanBo (TenQuyen) VALUES (@p0)", "Quyền " + quyen);
+			if (Convert.ToInt32(Sql("SELECT COUNT(*) FROM QuyenCanBo WHERE MaQuyen=@p0", quyen)) == 0)
+				Sql("SET IDENTITY_INSERT QuyenCanBo ON; INSERT INTO QuyenCanBo (MaQuyen, TenQuyen) VALUES (@p0, @p1); SET IDENTITY_INSERT QuyenCanBo OFF", quyen, "Quyền " + quyen);
 			string ma = "S" + DateTime.Now.Ticks.ToString().Substring(7);
 			Sql("INSERT INTO CanBo (MaCanBo, TenTruyCap, MatKhau, HoTen, NgayTao, MaQuyen) VALUES (@p0, @p0, 'mk', @p1, @p2, @p3)",
 				ma, "Trần Thị " + ma, DateTime.Now, quyen);
