@@ -10,7 +10,6 @@ using System.Web.UI;
 using System.Web.UI.Design;
 using System.Collections.Specialized;
 using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.Design;
 
 using QLTB.Data;
 using QLTB.Entities;

@@ -9,7 +9,6 @@ using QLTB.Data;
 using QLTB.Data.Bases;
 using QLTB.Entities;
 using QLTB.Services;
-using QLTB.Data.Design;
 #endregion
 
 

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Design;
 using QLTB.Entities;
 using QLTB.Services;
-using QLTB.Web.Util;
 using QLTB.Web.UI;
 using QLTB.Web.Data;
 
