@@ -1,9 +1,9 @@
 using System;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static QLTB.Tests.Site.SiteData;
 
 namespace QLTB.Tests.Site
 {
@@ -14,25 +14,6 @@ namespace QLTB.Tests.Site
 	/// </summary>
 	public class AdminPagesTests
 	{
-		const string Db = "Data Source=127.0.0.1,14330;Initial Catalog=QLTB;User ID=sa;Password=QLTB;Encrypt=false";
-
-		static object Sql(string sql, params object[] values)
-		{
-			using (SqlConnection conn = new SqlConnection(Db))
-			using (SqlCommand cmd = new SqlCommand(sql, conn))
-			{
-				for (int i = 0; i < values.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, values[i]);
-				conn.Open();
-				return cmd.ExecuteScalar();
-			}
-		}
-
-		static int Id(string sql, params object[] values)
-		{
-			return Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS int)", values));
-		}
-
 		static string Unique()
 		{
 			return DateTime.Now.Ticks.ToString().Substring(7);
@@ -40,11 +21,7 @@ namespace QLTB.Tests.Site
 
 		static WebClient Admin(string page)
 		{
-			WebClient web = new WebClient();
-			web.Get("/MINONOR_/_default.aspx");
-			web.Set("txtTenTruyCap", "admin");
-			web.Set("txtMatKhau", "admin123");
-			web.Click("cmdLogin");
+			WebClient web = LogIn("admin", "admin123");
 			web.Get("/MINONOR_/QuanTri/" + page);
 			return web;
 		}

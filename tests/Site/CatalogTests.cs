@@ -1,8 +1,8 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
+using static QLTB.Tests.Site.SiteData;
 
 namespace QLTB.Tests.Site
 {
@@ -12,33 +12,9 @@ namespace QLTB.Tests.Site
 	/// </summary>
 	public class CatalogTests
 	{
-		const string Db = "Data Source=127.0.0.1,14330;Initial Catalog=QLTB;User ID=sa;Password=QLTB;Encrypt=false";
-
-		static object Sql(string sql, params object[] values)
-		{
-			using (SqlConnection conn = new SqlConnection(Db))
-			using (SqlCommand cmd = new SqlCommand(sql, conn))
-			{
-				for (int i = 0; i < values.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, values[i]);
-				conn.Open();
-				return cmd.ExecuteScalar();
-			}
-		}
-
 		static string Unique()
 		{
 			return DateTime.Now.Ticks.ToString().Substring(8);
-		}
-
-		static WebClient LogIn(string user, string password)
-		{
-			WebClient web = new WebClient();
-			web.Get("/MINONOR_/_default.aspx");
-			web.Set("txtTenTruyCap", user);
-			web.Set("txtMatKhau", password);
-			web.Click("cmdLogin");
-			return web;
 		}
 
 		static WebClient Admin(string path)

@@ -1,6 +1,6 @@
 using System;
-using System.Data.SqlClient;
 using Xunit;
+using static QLTB.Tests.Site.SiteData;
 
 namespace QLTB.Tests.Site
 {
@@ -10,20 +10,6 @@ namespace QLTB.Tests.Site
 	/// </summary>
 	public class LoginTests
 	{
-		const string Db = "Data Source=127.0.0.1,14330;Initial Catalog=QLTB;User ID=sa;Password=QLTB;Encrypt=false";
-
-		static object Sql(string sql, params object[] values)
-		{
-			using (SqlConnection conn = new SqlConnection(Db))
-			using (SqlCommand cmd = new SqlCommand(sql, conn))
-			{
-				for (int i = 0; i < values.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, values[i]);
-				conn.Open();
-				return cmd.ExecuteScalar();
-			}
-		}
-
 		/// <summary>A new staff member (CanBo with a plain password); returns MaCanBo, also the user name.</summary>
 		static string NewStaff(string password)
 		{
@@ -32,16 +18,6 @@ namespace QLTB.Tests.Site
 			Sql("INSERT INTO CanBo (MaCanBo, TenTruyCap, MatKhau, HoTen, NgayTao, MaQuyen) VALUES (@p0, @p0, @p1, @p2, @p3, @p4)",
 				ma, password, "Nguyễn Văn " + ma, DateTime.Now, quyen);
 			return ma;
-		}
-
-		static WebClient LogIn(string user, string password)
-		{
-			WebClient web = new WebClient();
-			web.Get("/MINONOR_/_default.aspx");
-			web.Set("txtTenTruyCap", user);
-			web.Set("txtMatKhau", password);
-			web.Click("cmdLogin");
-			return web;
 		}
 
 		[Fact]

@@ -1,8 +1,8 @@
 using System;
-using System.Data.SqlClient;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static QLTB.Tests.Site.SiteData;
 
 namespace QLTB.Tests.Site
 {
@@ -12,25 +12,6 @@ namespace QLTB.Tests.Site
 	/// </summary>
 	public class StaffPagesTests
 	{
-		const string Db = "Data Source=127.0.0.1,14330;Initial Catalog=QLTB;User ID=sa;Password=QLTB;Encrypt=false";
-
-		static object Sql(string sql, params object[] values)
-		{
-			using (SqlConnection conn = new SqlConnection(Db))
-			using (SqlCommand cmd = new SqlCommand(sql, conn))
-			{
-				for (int i = 0; i < values.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, values[i]);
-				conn.Open();
-				return cmd.ExecuteScalar();
-			}
-		}
-
-		static int Id(string sql, params object[] values)
-		{
-			return Convert.ToInt32(Sql(sql + "; SELECT CAST(SCOPE_IDENTITY() AS int)", values));
-		}
-
 		/// <summary>A new staff member with the given MaQuyen (password "mk"); returns MaCanBo, also the user name.</summary>
 		static string NewStaff(int quyen)
 		{
@@ -51,16 +32,6 @@ namespace QLTB.Tests.Site
 				Sql("INSERT INTO ThietBi (TenThietBi, MaPhong, ViTri, NgaySuDung, TrangThai) VALUES (@p0, @p1, @p2, @p3, 1)",
 					"May" + i + " " + phong, phong, i, DateTime.Now.AddYears(-1));
 			return phong;
-		}
-
-		static WebClient LogIn(string user, string password)
-		{
-			WebClient web = new WebClient();
-			web.Get("/MINONOR_/_default.aspx");
-			web.Set("txtTenTruyCap", user);
-			web.Set("txtMatKhau", password);
-			web.Click("cmdLogin");
-			return web;
 		}
 
 		[Fact]
