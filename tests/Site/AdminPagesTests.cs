@@ -19,13 +19,6 @@ namespace QLTB.Tests.Site
 			return DateTime.Now.Ticks.ToString().Substring(7);
 		}
 
-		static WebClient Admin(string page)
-		{
-			WebClient web = LogIn("admin", "admin123");
-			web.Get("/MINONOR_/QuanTri/" + page);
-			return web;
-		}
-
 		/// <summary>A staff member (also a room's manager); returns MaCanBo.</summary>
 		static string Staff(string n)
 		{
@@ -75,7 +68,7 @@ namespace QLTB.Tests.Site
 			int phong = Room(n, staff, 0);
 			Sql("INSERT INTO LopHocPhan (MaLopHP, TenLopHP, MaCanBo) VALUES (@p0, @p1, @p2)", lop, "Tin học " + n, staff);
 
-			WebClient web = Admin("QLThoiKhoaBieu.aspx");
+			WebClient web = Admin("/MINONOR_/QuanTri/QLThoiKhoaBieu.aspx");
 			Assert.Contains("window.location='CNThoiKhoaBieu.aspx'", H(web));
 			web.Get("/MINONOR_/QuanTri/CNThoiKhoaBieu.aspx");
 			web.Set("txtMaLopHP", "X" + n);
@@ -129,7 +122,7 @@ namespace QLTB.Tests.Site
 			int answered = Id("INSERT INTO LienHe (TieuDe, NoiDung, MaCanBo, NgayCapNhat, TrangThai) VALUES (@p0, 'Đã xong', @p1, @p2, 1)", "Đã trả lời " + n, staff, later.AddMilliseconds(110));
 			Sql("INSERT INTO GiaiDap (MaLienHe, NoiDung, MaCanBo, NgayCapNhat) VALUES (@p0, @p1, NULL, @p2)", answered, "Trả lời cũ " + n, later);
 
-			WebClient web = Admin("QLLienHe.aspx");
+			WebClient web = Admin("/MINONOR_/QuanTri/QLLienHe.aspx");
 			Assert.Contains("Trả lời cũ " + n, Row(web, "Đã trả lời " + n));
 			Assert.DoesNotContain("Hỏi " + n + "-1<", H(web));
 			web.Set("chkTrangThai", "on");
@@ -163,7 +156,7 @@ namespace QLTB.Tests.Site
 			Sql("INSERT INTO PhongHocPhanMem (MaPhong, MaPhanMem) VALUES (@p0, @p1)", phong, pm[0]);
 			Sql("INSERT INTO PhongHocPhanMem (MaPhong, MaPhanMem) VALUES (@p0, @p1)", phong, pm[1]);
 
-			WebClient web = Admin("QLPhanMem.aspx");
+			WebClient web = Admin("/MINONOR_/QuanTri/QLPhanMem.aspx");
 			web.PostBack(In(web, "Phòng " + n, "cmdPhong"), "");
 			Assert.Contains(": Phòng " + n, H(web));
 			Assert.Contains("/checked_checkbox.png", Row(web, "Phần mềm " + n + "-2"));
@@ -189,7 +182,7 @@ namespace QLTB.Tests.Site
 				Sql("INSERT INTO HoatDongSuaChua (MaThietBi, MaLoaiTinhTrang, TrangThai, NgayCapNhat, GhiChu, MaCanBo) VALUES (@p0, @p1, 0, @p2, @p3, @p4)",
 					i == 1 ? d40 : device(i), loai, i == 1 ? new DateTime(2025, 3, 5, 10, 30, 0) : DateTime.Now.AddDays(2).AddMinutes(i), "Báo hỏng " + n + "-" + i, staff);
 
-			WebClient web = Admin("QLSuaChua.aspx");
+			WebClient web = Admin("/MINONOR_/QuanTri/QLSuaChua.aspx");
 			web.PostBack(In(web, "Phòng " + n, "cmdPhong"), "");
 			Assert.Contains("40,39,38,37,36,35,34,33,32,31", web.Html);
 			Assert.True(H(web).IndexOf("Máy " + n + "-40<") < H(web).IndexOf("Máy " + n + "-1<"));
@@ -226,7 +219,7 @@ namespace QLTB.Tests.Site
 		{
 			string n = Unique();
 			int phong = Room(n, Staff(n), 11);
-			WebClient web = Admin("QLTaiSan.aspx");
+			WebClient web = Admin("/MINONOR_/QuanTri/QLTaiSan.aspx");
 			web.PostBack(In(web, "Phòng " + n, "cmdPhong"), "");
 			Assert.Contains("Máy " + n + "-11<", H(web));
 			Assert.DoesNotContain("Máy " + n + "-1<", H(web));

@@ -17,13 +17,6 @@ namespace QLTB.Tests.Site
 			return DateTime.Now.Ticks.ToString().Substring(8);
 		}
 
-		static WebClient Admin(string path)
-		{
-			WebClient web = LogIn("admin", "admin123");
-			web.Get(path);
-			return web;
-		}
-
 		/// <summary>The UniqueID prefix of the grid row whose select link shows <paramref name="text"/>.</summary>
 		static string Row(WebClient web, string text)
 		{

@@ -38,5 +38,13 @@ namespace QLTB.Tests.Site
 			web.Click("cmdLogin");
 			return web;
 		}
+
+		/// <summary>Logs in as the seeded administrator and opens the page.</summary>
+		public static WebClient Admin(string path)
+		{
+			WebClient web = LogIn("admin", "admin123");
+			web.Get(path);
+			return web;
+		}
 	}
 }
