@@ -47,7 +47,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
                 _whereClause += " and MaThietBi in (Select MaThietBi from ThietBi where TrangThai=0)";
 
             }
-            _whereClause = _whereClause + " and MaCanBo='" + (Common.GetKeyUserInfo("Id") ?? "").Replace("'", "''") + "'";              
+            _whereClause = _whereClause + " and MaCanBo='" + Common.GetKeyUserInfo("Id") + "'";              
 
             DataSet ds = DataRepository.Provider.ExecuteDataSet("HoatDongSuaChua_GetPaged", _whereClause, "NgayCapNhat DESC", PageNo - 1, Pager1.PageSize);
 

@@ -231,8 +231,8 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             this.Page.Form.Attributes.Add("enctype", "multipart/form-data");
             string strConn = "";
             string fileExtension = ".xls";
-            // The file is always read from this fixed path and never from the posted FileUpload,
-            // and the extension is fixed to ".xls", so only the Jet branch runs.
+            // The posted file is saved to this fixed path and read from it, and the extension is
+            // fixed to ".xls", so only the Jet branch runs.
             String FolderPath = Server.MapPath("~/Upload/TepTin/QLTB.xls");
             lblFileDinhKem.Text = Server.HtmlEncode(FileUpload1.FileName) + "'s Data showing into the GridView";
 
@@ -249,6 +249,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
 
             // Only a sheet named exactly "Sheet1" is read.
             String SqlStr = "SELECT * FROM [Sheet1$]";
+            FileUpload1.SaveAs(FolderPath);
             OleDbConnection conn = new OleDbConnection(strConn);
 
             if (conn.State == ConnectionState.Closed)
