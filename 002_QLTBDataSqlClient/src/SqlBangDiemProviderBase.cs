@@ -676,7 +676,14 @@ namespace QLTB.Data.SqlClient
 			
 			// WriteToServer runs before any AcceptChanges, so if it throws, every entity keeps its
 			// Added state and can be retried.
-			sbc.WriteToServer(dt);
+			try
+			{
+				sbc.WriteToServer(dt);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 			
 			//Call Accept Changes
 			foreach(BangDiem entity in entities)
