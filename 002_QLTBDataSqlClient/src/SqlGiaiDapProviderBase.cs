@@ -613,7 +613,14 @@ namespace QLTB.Data.SqlClient
 
 			// If the copy throws, no entity is accepted, so all stay in the Added state and can be
 			// retried.
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach  (GiaiDap entity in entities)
 			{
