@@ -582,7 +582,14 @@ namespace QLTB.Data.SqlClient
 			
 			// All rows go to the server in one call. If it throws, the loop below never runs and
 			// no entity is marked as saved.
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// This loop repeats the same Added filter, so it accepts exactly the entities that
 			// were copied. Calling AcceptChanges inside the first loop would change their state
