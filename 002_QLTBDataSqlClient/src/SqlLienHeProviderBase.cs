@@ -679,7 +679,14 @@ namespace QLTB.Data.SqlClient
 
 		// If this throws, no entity has its changes accepted, so the Added state is preserved for
 		// a retry.
-		bulkCopy.WriteToServer(dataTable);
+		try
+		{
+			bulkCopy.WriteToServer(dataTable);
+		}
+		finally
+		{
+			bulkCopy.Close();
+		}
 			foreach (LienHe entity in entities)
 		{
 			if (entity.EntityState == EntityState.Added)
