@@ -439,7 +439,14 @@ namespace QLTB.Data.SqlClient
                 table.Rows.Add(row);
             }
 
-            bulkCopy.WriteToServer(table);
+            try
+            {
+                bulkCopy.WriteToServer(table);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
             
             foreach (LopHocPhan entity in entities)
             {
