@@ -538,7 +538,11 @@ namespace QLTB.Data.SqlClient
 				table.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(table);
+			try {
+				bulkCopy.WriteToServer(table);
+			} finally {
+				bulkCopy.Close();
+			}
 			
 			// accept all changes
 			foreach (ThoiKhoaBieu entity in entities)
