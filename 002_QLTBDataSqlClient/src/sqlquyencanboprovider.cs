@@ -574,7 +574,14 @@ namespace QLTB.Data.SqlClient
 				}
 			}
 
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// Added entities are accepted only after WriteToServer returns. If the copy throws,
 			// every entity keeps its Added state.
 			foreach (QLTB.Entities.QuyenCanBo entity in entities)
