@@ -955,10 +955,10 @@ namespace QLTB.Entities
 		/// <returns>A hash code for this instance.</returns>
 		public override int GetHashCode()
 		{
-			// XOR of the same six columns ValueEquals compares, with a null HoTen hashed as the
-			// empty string, so equal entities hash alike. The hash follows mutable values, so an
+			// XOR of the same six columns ValueEquals compares, with a null MaCanBo or HoTen hashed
+			// as the empty string, so equal entities hash alike. The hash follows mutable values, so an
 			// entity must not change columns while it is a key in a hash-based collection.
-			return this.MaCanBo.GetHashCode() ^ 
+			return ((this.MaCanBo == null) ? string.Empty : this.MaCanBo).GetHashCode() ^ 
 					this.TenTruyCap.GetHashCode() ^ 
 					this.MatKhau.GetHashCode() ^ 
 					((this.HoTen == null) ? string.Empty : this.HoTen.ToString()).GetHashCode() ^ 
