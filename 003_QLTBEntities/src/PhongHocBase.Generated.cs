@@ -656,8 +656,9 @@ public abstract class PhongHocBase : EntityBase, IPhongHoc
 	/// <returns><c>true</c> if the specified column was changed; otherwise, <c>false</c>.</returns>
 	public bool IsPropertyChanged(PhongHocColumn column)
 	{	
-		// Compares live data against the AcceptChanges snapshot; a column not listed returns
-		// false.
+		// Compares live data against the AcceptChanges snapshot; without a snapshot, or for a
+		// column not listed, it returns false.
+		if (_originalData == null) return false;
 		switch (column)
 		{
 			case PhongHocColumn.MaPhong:
@@ -687,6 +688,7 @@ public abstract class PhongHocBase : EntityBase, IPhongHoc
 	{	
 		// Short-circuit OR: once a column differs, the remaining ones are not compared.
 		bool result = false;
+		if (_originalData == null) return result;
 		
 		result = result || !(entityData.MaPhong == _originalData.MaPhong);
 		
