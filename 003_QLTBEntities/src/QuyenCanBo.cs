@@ -484,6 +484,7 @@ namespace QLTB.Entities
 		public bool IsPropertyChanged(QuyenCanBoColumn column)
 		{
 			bool rVal = false;
+			if (this._originalData == null) return rVal;
 			// Compares the live value with the AcceptChanges snapshot. Example: after
 			// AcceptChanges with TenQuyen "A", setting "B" makes TenQuyen report true and MaQuyen
 			// false.
@@ -507,6 +508,7 @@ namespace QLTB.Entities
 			bool rVal = false;
 			// Evaluation stops at the first differing column; the child list and EntityState are
 			// not compared.
+			if (this._originalData == null) return rVal;
 			rVal = rVal || this.entityData.MaQuyen != this._originalData.MaQuyen;
 			rVal = rVal || this.entityData.TenQuyen != this._originalData.TenQuyen;
 			return rVal;
