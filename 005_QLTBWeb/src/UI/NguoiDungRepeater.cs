@@ -299,16 +299,15 @@ namespace QLTB.Web.UI
 						NguoiDung entity = obj as NguoiDung;
 						NguoiDungItem item = new NguoiDungItem(entity);
 						
+						// The separator starts every item after the first, so it falls between items.
+						if ( m_seperatorTemplate != null && itemCount > 0 )
+							m_seperatorTemplate.InstantiateIn(item);
+						
 						// Even positions (0, 2, 4) use ItemTemplate; odd positions use
 						// AlternatingItemTemplate, or ItemTemplate when no alternate exists.
 						if ( m_itemTemplate != null && itemCount % 2 == 0 )
 						{
 							m_itemTemplate.InstantiateIn(item);
-							
-							// The separator is placed inside every item, including the last one,
-							// and not between items.
-							if ( m_seperatorTemplate != null )
-								m_seperatorTemplate.InstantiateIn(item);
 						}
 						else
 						{
@@ -317,16 +316,10 @@ namespace QLTB.Web.UI
 							if ( m_altenateItemTemplate != null )
 							{
 								m_altenateItemTemplate.InstantiateIn(item);
-								
-								if ( m_seperatorTemplate != null )
-									m_seperatorTemplate.InstantiateIn(item);
 							}
 							else if ( m_itemTemplate != null )
 							{								
 								m_itemTemplate.InstantiateIn(item);
-								
-								if ( m_seperatorTemplate != null )
-									m_seperatorTemplate.InstantiateIn(item);
 							}
 						}
 						
@@ -364,6 +357,7 @@ namespace QLTB.Web.UI
 		{
 			// ensure databinding
 			this.DataBind();
+			base.OnPreRender(e);
 		}
 		
 		/// <summary>
