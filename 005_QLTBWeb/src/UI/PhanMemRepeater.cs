@@ -298,6 +298,7 @@ namespace QLTB.Web.UI
 			// Rebinds just before rendering on every request, so output reflects the data source's
 			// current rows.
 			this.DataBind();
+			base.OnPreRender(e);
 		}
 		
 		/// <summary>
