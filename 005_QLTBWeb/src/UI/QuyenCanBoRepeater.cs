@@ -228,6 +228,7 @@ namespace QLTB.Web.UI
 			// Rebinds on every request, so all rows are recreated from the current data source
 			// each time.
 			DataBind();
+			base.OnPreRender(e);
 		}
 
 		/// <summary>
