@@ -225,6 +225,7 @@ namespace QLTB.Web.UI
 			// Binds on every request during pre-render, so the rows reflect the data source at
 			// render time rather than anything restored from view state.
 			base.DataBind();
+			base.OnPreRender(e);
 		}	
 		
 		/// <summary>
