@@ -18,7 +18,7 @@ namespace QLTB.Tests.Site
 		}
 
 		[Fact]
-		public void QueryToDataTableReturnsTheRowsOrAnEmptyTableOnBadSql()
+		public void QueryToDataTableReturnsTheRowsAndThrowsOnBadSql()
 		{
 			string ten = "Phần mềm " + DateTime.Now.Ticks;
 			Scalar("INSERT INTO PhanMem (TenPhanMem, DungLuong) VALUES (N'" + ten + "', '2 GB'); SELECT CAST(SCOPE_IDENTITY() AS int)");
@@ -26,8 +26,7 @@ namespace QLTB.Tests.Site
 			Assert.Equal(new[] { "TenPhanMem", "DungLuong" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 			Assert.Equal(ten + "|2 GB", string.Join("|", table.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1])));
 
-			DataTable none = DataBindSQL.QueryToDataTable("SELECT * FROM KhongCoBang");
-			Assert.Equal(0, none.Rows.Count);
+			Assert.Throws<System.Data.SqlClient.SqlException>(() => DataBindSQL.QueryToDataTable("SELECT * FROM KhongCoBang"));
 		}
 
 		[Fact]

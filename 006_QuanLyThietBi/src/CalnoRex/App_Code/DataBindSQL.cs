@@ -39,6 +39,7 @@ namespace CalnoRex.App_Code
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
 
             finally
@@ -66,9 +67,6 @@ namespace CalnoRex.App_Code
                     SqlDataAdapter myDataAdapter = new SqlDataAdapter(myCommand);
                     myDataAdapter.Fill(myDataSet);
                     dt = myDataSet.Tables[0];
-                }
-                catch
-                {
                 }
                 finally
                 {
