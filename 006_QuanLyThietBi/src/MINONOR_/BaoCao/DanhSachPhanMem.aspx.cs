@@ -23,7 +23,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
                     if (homeCookie != null)
                     {
                         CanBo objCanBo = DataRepository.CanBoProvider.GetByTenTruyCap(homeCookie.Values["UserName"]);
-                        if (objCanBo.MaQuyen == 2)
+                        if (objCanBo != null && objCanBo.MaQuyen == 2)
                         {
                             cmdTaoPhanMem.Visible = true;
                             BindPhongHoc(objCanBo.MaCanBo);
@@ -81,7 +81,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
 
         protected void cmdLuu_OnClick(object sender, EventArgs e)
         {
-            bool result = false;
+            bool result = true;
             for (int i = 0; i < rpDSPhanMem.Items.Count; i++)
             {
                 string mapm = ((HiddenField)rpDSPhanMem.Items[i].FindControl("H_MaPhanMem")).Value;
@@ -97,11 +97,11 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
                    if (getAnh(mapm))
                    {
                        phm.MaPhpm = getMaPhongHocPhanMem(mapm);
-                       result = DataRepository.PhongHocPhanMemProvider.Update(phm);
+                       result &= DataRepository.PhongHocPhanMemProvider.Update(phm);
                     }
                    else
                    {
-                       result = DataRepository.PhongHocPhanMemProvider.Insert(phm);
+                       result &= DataRepository.PhongHocPhanMemProvider.Insert(phm);
                   }
                     
                     
@@ -110,7 +110,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
                {
                    if (getAnh(mapm))
                    {
-                       result = DataRepository.PhongHocPhanMemProvider.Delete(getMaPhongHocPhanMem(mapm));
+                       result &= DataRepository.PhongHocPhanMemProvider.Delete(getMaPhongHocPhanMem(mapm));
                     }
                    
 
