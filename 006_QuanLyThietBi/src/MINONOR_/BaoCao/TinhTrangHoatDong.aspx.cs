@@ -244,8 +244,8 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
             else { return; }
 
             // Rows are cut from this list by index: 0–9 fill row one, 10–19 row two, 20–29 row
-            // three and 30–39 row four, so the room must hold at least 40 machines. Sorting by
-            // ViTri DESC puts the highest positions in row one.
+            // three and 30–39 row four; a room with fewer machines leaves later rows short or
+            // empty. Sorting by ViTri DESC puts the highest positions in row one.
             TList<ThietBi> thietBiList = DataRepository.ThietBiProvider.GetPaged(whereClauseDown, "ViTri DESC", 0, 0, out count);
             // The loops below append to these, so they are cleared first; otherwise the positions
             // of the previously shown room would stay in front.
@@ -254,12 +254,12 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
             litday3.Text = "";
             litday4.Text = "";
             TList<ThietBi> tthietbi1 = new TList<ThietBi>();
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < 10 && i < thietBiList.Count; i++)
             {
                 tthietbi1.Add(thietBiList[i]);
                 // There is no comma after the last item: positions 40 down to 31 give
                 // "40,39,...,31".
-                if(i==9)
+                if(i==9 || i == thietBiList.Count - 1)
                     litday1.Text = litday1.Text + thietBiList[i].ViTri;
                 else
                     litday1.Text = litday1.Text + thietBiList[i].ViTri+",";
@@ -270,11 +270,11 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
 
 
             TList<ThietBi> tthietbi2 = new TList<ThietBi>();
-            for (int i = 10; i < 20; i++)
+            for (int i = 10; i < 20 && i < thietBiList.Count; i++)
             {
                 tthietbi2.Add(thietBiList[i]);
 
-                if (i == 19)
+                if (i == 19 || i == thietBiList.Count - 1)
                     litday2.Text = litday2.Text + thietBiList[i].ViTri;
                 else
                     litday2.Text = litday2.Text + thietBiList[i].ViTri + ",";
@@ -285,11 +285,11 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
 
 
             TList<ThietBi> tthietbi3 = new TList<ThietBi>();
-            for (int i = 20; i < 30; i++)
+            for (int i = 20; i < 30 && i < thietBiList.Count; i++)
             {
                 tthietbi3.Add(thietBiList[i]);
 
-                if (i == 29)
+                if (i == 29 || i == thietBiList.Count - 1)
                     litday3.Text = litday3.Text + thietBiList[i].ViTri;
                 else
                     litday3.Text = litday3.Text + thietBiList[i].ViTri + ",";
@@ -300,11 +300,11 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
 
 
             TList<ThietBi> tthietbi4 = new TList<ThietBi>();
-            for (int i = 30; i < 40; i++)
+            for (int i = 30; i < 40 && i < thietBiList.Count; i++)
             {
                 tthietbi4.Add(thietBiList[i]);
 
-                if (i == 39)
+                if (i == 39 || i == thietBiList.Count - 1)
                     litday4.Text = litday4.Text + thietBiList[i].ViTri;
                 else
                     litday4.Text = litday4.Text + thietBiList[i].ViTri + ",";
