@@ -167,7 +167,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
 
             TList<HoatDongSuaChua> lst = DataRepository.HoatDongSuaChuaProvider.GetPaged(filter, "", 0, 0, out totalrow);
 
-            if (lst.Count < getSoThietBi(ob) * 3)
+            if (lst.Count == 0 || lst.Count < getSoThietBi(ob) * 3)
             {
                 return "Bình thường";
             }
