@@ -24,6 +24,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
         protected void cboPhongHoc_OnSelectedIndexChanged(object sender, EventArgs e)
         {
             H_PhongHocId.Value = cboPhongHoc.SelectedValue;
+            Pager1.CurrentIndex = 1;
             BindHoatDong(Pager1.CurrentIndex);
         }
         
@@ -102,6 +103,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
 
         protected void chkTrangThai_OnCheckedChanged(object sender, EventArgs e)
         {
+            Pager1.CurrentIndex = 1;
             BindHoatDong(Pager1.CurrentIndex);
         }
 
