@@ -55,7 +55,8 @@ namespace QuanLyThietBi.MINONOR_
                 if (myCookie != null)
                 {
                     QLTB.Entities.CanBo objCanBo = DataRepository.CanBoProvider.GetByTenTruyCap(myCookie.Values["UserName"]);
-                    lblFullName.Text = objCanBo.HoTen + "(" + objCanBo.MaCanBo + ")";
+                    if (objCanBo != null)
+                        lblFullName.Text = objCanBo.HoTen + "(" + objCanBo.MaCanBo + ")";
                 }
             }
         }
@@ -164,13 +165,19 @@ namespace QuanLyThietBi.MINONOR_
             string query = string.Empty;
             System.Threading.Thread.Sleep(1000);
             conn.Open();
-            query = "UPDATE HoatDongSuaChua SET TrangThai = 1 where MaCanBo = @MaCanBo";
-            System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand();
-            myCommand.Connection = conn;
-            myCommand.CommandText = query;
-            myCommand.Parameters.AddWithValue("@MaCanBo", Common.GetKeyUserInfo("Id") ?? "");
-            myCommand.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                query = "UPDATE HoatDongSuaChua SET TrangThai = 1 where MaCanBo = @MaCanBo";
+                System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand();
+                myCommand.Connection = conn;
+                myCommand.CommandText = query;
+                myCommand.Parameters.AddWithValue("@MaCanBo", Common.GetKeyUserInfo("Id") ?? "");
+                myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
             BindHoatDong(Pager1.CurrentIndex);
             Page_Load(sender, e);
         }
