@@ -29,6 +29,8 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
         protected void BindData1(int Id)
         {
             ThoiKhoaBieu entity = DataRepository.ThoiKhoaBieuProvider.GetByMaTkb(Id);
+            if (entity == null)
+                return;
             txtMaLopHP.Text = entity.MaLopHp;
             txtThoiGian.Text = entity.ThoiGianBatDau.ToString("dd/MM/yyyy");
             txtTuTiet.Text = entity.TuTiet.ToString();
