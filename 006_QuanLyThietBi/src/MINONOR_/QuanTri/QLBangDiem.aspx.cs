@@ -44,15 +44,20 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             H_MaLopHP.Value = s[0];
             string sqlstr = "SELECT * FROM [" + s[0].Replace("]", "") + "$]";
             OleDbConnection conn = new OleDbConnection(connstr);
-
-            if (conn.State == ConnectionState.Closed) conn.Open();
-            OleDbCommand cmd = new OleDbCommand(sqlstr, conn);
-            OleDbDataAdapter ad = new OleDbDataAdapter(cmd);
-            DataSet ds = new DataSet();  // create dataset
-            ad.Fill(ds);  // fill dataset
-            gvExcelFile.DataSource = ds.Tables[0];  // bind gridview
-            gvExcelFile.DataBind();
-            conn.Close();
+            try
+            {
+                if (conn.State == ConnectionState.Closed) conn.Open();
+                OleDbCommand cmd = new OleDbCommand(sqlstr, conn);
+                OleDbDataAdapter ad = new OleDbDataAdapter(cmd);
+                DataSet ds = new DataSet();  // create dataset
+                ad.Fill(ds);  // fill dataset
+                gvExcelFile.DataSource = ds.Tables[0];  // bind gridview
+                gvExcelFile.DataBind();
+            }
+            finally
+            {
+                conn.Close();
+            }
             cmdSave.Visible = true;
 
 
@@ -96,7 +101,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                     DataRepository.LopHocPhanProvider.Insert(lopHocPhan);
                 }
                 int num;
-                String wh = "MaSinhVien like '%" + bangDiem.MaSinhVien.Replace("'", "''") + "%' and MaLopHP like '%" + bangDiem.MaLopHp.Replace("'", "''") + "%'";
+                String wh = "MaSinhVien = '" + bangDiem.MaSinhVien.Replace("'", "''") + "' and MaLopHP = '" + bangDiem.MaLopHp.Replace("'", "''") + "'";
                 TList<BangDiem> a = DataRepository.BangDiemProvider.GetPaged(wh, "", 0, 0,out num);
                 if (a.Count > 0)
                 {
