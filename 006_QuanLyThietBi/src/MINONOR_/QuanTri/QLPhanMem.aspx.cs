@@ -64,7 +64,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
         /// </summary>
         protected void cmdLuu_OnClick(object sender, EventArgs e)
         {
-            bool LuuAction = false;
+            bool LuuAction = true;
             //for each item has been check, update into database
             for (int i = 0; i < rpPhanMem.Items.Count; i++)
             {
@@ -79,23 +79,23 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                     if (getAnh(MaPhanMem) == true)
                     {
                         obj.MaPhpm = getMaPhongHocPhanMem(MaPhanMem);
-                        LuuAction = DataRepository.PhongHocPhanMemProvider.Update(obj);
+                        LuuAction &= DataRepository.PhongHocPhanMemProvider.Update(obj);
                     }
                     else
                     {
-                        LuuAction = DataRepository.PhongHocPhanMemProvider.Insert(obj);
+                        LuuAction &= DataRepository.PhongHocPhanMemProvider.Insert(obj);
                     }
                 }
                 else
                 {
                     if (getAnh(MaPhanMem) == true)
                     {
-                        LuuAction = DataRepository.PhongHocPhanMemProvider.Delete(getMaPhongHocPhanMem(MaPhanMem));
+                        LuuAction &= DataRepository.PhongHocPhanMemProvider.Delete(getMaPhongHocPhanMem(MaPhanMem));
                     }
                 }
             }
-            // LuuAction holds only the result of the last write that ran, so if no row needed a
-            // write the failure alert is shown.
+            // LuuAction is false if any write failed; if no row needed a write the success alert
+            // is shown.
             if (LuuAction == false)
             {
                 ScriptManager.RegisterStartupScript(upPanel1, this.GetType(), "Thất Bại", "alert('Cập nhật không thành công!');", true);
