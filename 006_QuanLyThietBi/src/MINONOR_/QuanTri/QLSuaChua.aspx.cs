@@ -116,14 +116,22 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                     // The shared connection is opened and closed once per device, so each UPDATE
                     // runs on its own with no transaction around the whole reorder.
                     conn.Open();
-                    Sql = "UPDATE ThietBi SET ViTri = @ViTri where MaThietBi = @MaThietBi";
-                    SqlCommand cmd = new SqlCommand();
-                    cmd.Connection = conn;
-                    cmd.CommandText = Sql;
-                    cmd.Parameters.AddWithValue("@ViTri", mang2[i]);
-                    cmd.Parameters.AddWithValue("@MaThietBi", mang[i]);
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        Sql = "UPDATE ThietBi SET ViTri = @ViTri where MaThietBi = @MaThietBi";
+                        using (SqlCommand cmd = new SqlCommand())
+                        {
+                            cmd.Connection = conn;
+                            cmd.CommandText = Sql;
+                            cmd.Parameters.AddWithValue("@ViTri", mang2[i]);
+                            cmd.Parameters.AddWithValue("@MaThietBi", mang[i]);
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                 }
             }
         }
@@ -163,7 +171,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             // one and the last ten fill row four.
             TList<ThietBi> list = DataRepository.ThietBiProvider.GetPaged(whereClause, "ViTri DESC",
                                                                           0, 0, out RecordCount);
-            // Cleared before rebuilding because the loops append; each literal ends up as ten
+            // Cleared before rebuilding because the loops append; each literal ends up as up to ten
             // comma-separated ViTri values, e.g. "40,39,...,31", with no trailing comma.
             litday1.Text = "";
             litday2.Text = "";
@@ -171,12 +179,11 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             litday4.Text = "";
             TList<ThietBi> ls1 = new TList<ThietBi>();
             // Each room is shown as four rows of ten; this and the next three loops read
-            // list[0..39], so a room with fewer than forty devices throws
-            // ArgumentOutOfRangeException here.
-            for (int i = 0; i < 10; i++)
+            // list[0..39], stopping early when the room holds fewer than forty devices.
+            for (int i = 0; i < 10 && i < list.Count; i++)
             {
                 ls1.Add(list[i]);
-                if (i == 9)
+                if (i == 9 || i == list.Count - 1)
                 {
                     litday1.Text += list[i].ViTri;
                 }
@@ -189,10 +196,10 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             rpDay1.DataBind();
 
             TList<ThietBi> ls2 = new TList<ThietBi>();
-            for (int j = 10; j < 20; j++)
+            for (int j = 10; j < 20 && j < list.Count; j++)
             {
                 ls2.Add(list[j]);
-                if (j == 19)
+                if (j == 19 || j == list.Count - 1)
                 {
                     litday2.Text += list[j].ViTri;
                 }
@@ -205,10 +212,10 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             rpDay2.DataBind();
 
             TList<ThietBi> ls3 = new TList<ThietBi>();
-            for (int k = 20; k < 30; k++)
+            for (int k = 20; k < 30 && k < list.Count; k++)
             {
                 ls3.Add(list[k]);
-                if (k == 29)
+                if (k == 29 || k == list.Count - 1)
                 {
                     litday3.Text += list[k].ViTri;
                 }
@@ -221,10 +228,10 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             rpDay3.DataBind();
 
             TList<ThietBi> ls4 = new TList<ThietBi>();
-            for (int l = 30; l < 40; l++)
+            for (int l = 30; l < 40 && l < list.Count; l++)
             {
                 ls4.Add(list[l]);
-                if (l == 39)
+                if (l == 39 || l == list.Count - 1)
                 {
                     litday4.Text += list[l].ViTri;
                 }
