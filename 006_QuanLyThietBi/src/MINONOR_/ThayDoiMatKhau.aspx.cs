@@ -45,14 +45,20 @@ namespace QuanLyThietBi.MINONOR_
                     {
                         string sSQL = string.Empty;
                         conn.Open();
-                        sSQL = "UPDATE CanBo SET MatKhau = @MatKhau where MaCanBo = @MaCanBo";
-                        SqlCommand comm = new SqlCommand();
-                        comm.Connection = conn;
-                        comm.CommandText = sSQL;
-                        comm.Parameters.AddWithValue("@MatKhau", txtMatKhauMoi.Text);
-                        comm.Parameters.AddWithValue("@MaCanBo", Common.GetKeyUserInfo("Id"));
-                        comm.ExecuteNonQuery();
-                        conn.Close();
+                        try
+                        {
+                            sSQL = "UPDATE CanBo SET MatKhau = @MatKhau where MaCanBo = @MaCanBo";
+                            SqlCommand comm = new SqlCommand();
+                            comm.Connection = conn;
+                            comm.CommandText = sSQL;
+                            comm.Parameters.AddWithValue("@MatKhau", txtMatKhauMoi.Text);
+                            comm.Parameters.AddWithValue("@MaCanBo", Common.GetKeyUserInfo("Id"));
+                            comm.ExecuteNonQuery();
+                        }
+                        finally
+                        {
+                            conn.Close();
+                        }
                         ScriptManager.RegisterStartupScript(upPanel1, GetType(), "Thành Công", "alert('Thành Công');", true);
                     }
 
