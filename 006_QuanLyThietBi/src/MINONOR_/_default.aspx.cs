@@ -102,6 +102,7 @@ namespace QuanLyThietBi.MINONOR_
             myCookie = new HttpCookie("UserNameAndPassword");
             myCookie.Values.Add("UserName", txtTenTruyCap.Text.Trim());
             myCookie.Values.Add("Password", txtMatKhau.Text.Trim());
+            myCookie.HttpOnly = true;
             Response.Cookies.Add(myCookie);
         }
     }
