@@ -132,7 +132,7 @@ namespace _elriLix.App_Code
             string strRandomID = string.Empty;
 
             System.Random Ran = new System.Random();
-            int SIZE = Ran.Next(MinSize, MaxSize);
+            int SIZE = Ran.Next(MinSize, MaxSize + 1);
 
             for (int i = 1; i <= SIZE; i++)
             {
@@ -141,17 +141,17 @@ namespace _elriLix.App_Code
                 {
                     case 1:
                         {
-                            strRandomID = strRandomID + char.ConvertFromUtf32(Ran.Next(48, 57));
+                            strRandomID = strRandomID + char.ConvertFromUtf32(Ran.Next(48, 58));
                             break;
                         }
                     case 2:
                         {
-                            strRandomID = strRandomID + char.ConvertFromUtf32(Ran.Next(65, 90));
+                            strRandomID = strRandomID + char.ConvertFromUtf32(Ran.Next(65, 91));
                             break;
                         }
                     case 3:
                         {
-                            strRandomID = strRandomID + char.ConvertFromUtf32(Ran.Next(97, 122));
+                            strRandomID = strRandomID + char.ConvertFromUtf32(Ran.Next(97, 123));
                             break;
                         }
                 }
@@ -160,10 +160,15 @@ namespace _elriLix.App_Code
             return strRandomID;
         }
 
+        private static readonly System.Random s_Random = new System.Random();
+        private static readonly object s_RandomLock = new object();
+
         public static int RandomNumber(int min, int max)
         {
-            System.Random random = new System.Random();
-            return random.Next(min, max);
+            lock (s_RandomLock)
+            {
+                return s_Random.Next(min, max);
+            }
         }
 
         public static bool IsNumber(String pText)
@@ -235,7 +240,7 @@ namespace _elriLix.App_Code
             string[] content1 = sContent.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
             string[] content2 = content1[0].Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
             string thangNgay = "";
-            if (Convert.ToInt32(content2[1]) > 11)
+            if (Convert.ToInt32(content2[1]) > 12)
             {
                 thangNgay =  content2[1] + "/" + content2[0] + "/" + content2[2];
             }
