@@ -541,7 +541,14 @@ namespace QLTB.Data.SqlClient
 				table.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (CanBo entity in entities)
 			{

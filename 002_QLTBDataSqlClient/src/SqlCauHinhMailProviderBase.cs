@@ -483,7 +483,14 @@ namespace QLTB.Data.SqlClient
 				table.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (CauHinhMail entity in entities)
 			{

@@ -475,7 +475,14 @@ namespace QLTB.Data.SqlClient
 				table.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (ChiTietHoatDongSuaChua entity in entities)
 			{

@@ -584,7 +584,14 @@ namespace QLTB.Data.SqlClient
 				table.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (HoatDongSuaChua entity in entities)
 			{

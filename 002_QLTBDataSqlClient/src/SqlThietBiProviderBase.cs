@@ -654,7 +654,14 @@ namespace QLTB.Data.SqlClient
 			}
 
 			// If this throws, the second loop never runs, so no entity is marked as saved.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// The state is checked again here because AcceptChanges changes it; doing both in the
 			// first loop would mark entities as saved before the write succeeded.
