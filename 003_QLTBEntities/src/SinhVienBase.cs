@@ -703,10 +703,10 @@ namespace QLTB.Entities
 		/// <returns>An <see cref="System.Int32"/> hash value.</returns>
 		public override int GetHashCode()
 		{
-			// The three hashes are XORed, and a null name hashes like an empty one. The hash
+			// The three hashes are XORed, and a null code or name hashes like an empty one. The hash
 			// follows mutable properties, so changing a value while the entity is a hash key
 			// changes where it files.
-			return MaSinhVien.GetHashCode() ^ (((HoTen == null) ? String.Empty : HoTen.ToString()).GetHashCode()) ^ NgayCapNhat.GetHashCode();
+			return ((MaSinhVien == null) ? String.Empty : MaSinhVien).GetHashCode() ^ (((HoTen == null) ? String.Empty : HoTen.ToString()).GetHashCode()) ^ NgayCapNhat.GetHashCode();
 		}
 
 		/// <summary>
