@@ -877,8 +877,9 @@ namespace QLTB.Entities
 		/// <returns>Returns true if the property value changed from its original value.</returns>
 		public bool IsPropertyChanged(CanBoColumn column)
 		{
-			// Compares one column with the AcceptChanges snapshot, so AcceptChanges must have run
-			// first. Unknown column values return false.
+			// Compares one column with the AcceptChanges snapshot. Without a snapshot, and for
+			// unknown column values, it returns false.
+			if (_originalData == null) return false;
 			switch(column)
 			{
 				case CanBoColumn.MaCanBo:
@@ -907,6 +908,7 @@ namespace QLTB.Entities
 			// The chain of ORs stops comparing after the first difference. OriginalMaCanBo,
 			// MaQuyenSource and the related lists are not compared.
 			bool retVal = false;
+			if (_originalData == null) return retVal;
 			retVal = retVal || this.entityData.MaCanBo != _originalData.MaCanBo;
 			retVal = retVal || this.entityData.TenTruyCap != _originalData.TenTruyCap;
 			retVal = retVal || this.entityData.MatKhau != _originalData.MatKhau;

@@ -541,8 +541,9 @@ namespace QLTB.Entities
 		/// <param name="column">The column.</param>
 		public bool IsPropertyChanged(CauHinhMailColumn column) 
 		{
-		    // Compares against the AcceptChanges baseline, so AcceptChanges must have run first.
-		    // An unknown column returns false.
+		    // Compares against the AcceptChanges baseline. Without one, or for an unknown column,
+		    // it returns false.
+		    if (this._originalData == null) return false;
 		    switch (column)
 		    {
 		        case CauHinhMailColumn.Id:
@@ -568,7 +569,8 @@ namespace QLTB.Entities
 		public bool HasDataChanged() 
 		{
 		    bool hasChanged = false;
-		    // Needs the AcceptChanges baseline as well. EntityState is not compared.
+		    // Without the AcceptChanges baseline it returns false as well. EntityState is not compared.
+		    if (this._originalData == null) return hasChanged;
 		    hasChanged = hasChanged || (entityData.Id != this._originalData.Id);
 		    hasChanged = hasChanged || (entityData.TenMail != this._originalData.TenMail);
 		    hasChanged = hasChanged || (entityData.MatKhau != this._originalData.MatKhau);

@@ -792,9 +792,10 @@ namespace QLTB.Entities
 		/// <returns>True if the column has been changed.</returns>
 		public bool IsPropertyChanged(ChiTietHoatDongSuaChuaColumn column)
 		{
-			// Compares the live holder with the snapshot column by column, so it needs
-			// AcceptChanges to have run at least once. Example: setting MaCanBoQuanLy from "A" to
+			// Compares the live holder with the snapshot column by column, and returns false
+			// until AcceptChanges has run once. Example: setting MaCanBoQuanLy from "A" to
 			// "B" and back to "A" reports false, because only the end values are compared.
+			if (_originalData == null) return false;
 			switch(column)
 			{
           		 case ChiTietHoatDongSuaChuaColumn.MaHoatDongSuaChua:
@@ -821,7 +822,8 @@ namespace QLTB.Entities
 		{
 			bool hasChanged = false;
 			// The short-circuit OR skips the remaining comparisons once one column differs. Like
-			// IsPropertyChanged, it reads _originalData.
+			// IsPropertyChanged, it returns false without _originalData.
+			if (_originalData == null) return hasChanged;
 			hasChanged = hasChanged || this.entityData.MaHoatDongSuaChua != _originalData.MaHoatDongSuaChua;
 			hasChanged = hasChanged || this.entityData.MaCanBoQuanLy != _originalData.MaCanBoQuanLy;
 			hasChanged = hasChanged || this.entityData.NgaySuaChua != _originalData.NgaySuaChua;

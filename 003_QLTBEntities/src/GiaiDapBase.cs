@@ -685,8 +685,9 @@ namespace QLTB.Entities
 		/// <value></value>
 		public bool IsPropertyChanged(GiaiDapColumn column)
 		{
-			// Compares against _originalData, which only AcceptChanges assigns, so AcceptChanges
-			// must have run first; an unlisted column returns false.
+			// Compares against _originalData, which only AcceptChanges assigns; without it, or for
+			// an unlisted column, it returns false.
+			if (_originalData == null) return false;
 			switch(column)
 			{
 				case GiaiDapColumn.MaLienHe:
@@ -712,6 +713,7 @@ namespace QLTB.Entities
 	
 			// Each line ORs in one column, and once the result is true the later comparisons are
 			// skipped.
+			if (_originalData == null) return hasDataChanged;
 			hasDataChanged = hasDataChanged || (entityData.MaLienHe != _originalData.MaLienHe);
 			hasDataChanged = hasDataChanged || (entityData.NoiDung != _originalData.NoiDung);
 			hasDataChanged = hasDataChanged || (entityData.MaCanBo != _originalData.MaCanBo);

@@ -640,11 +640,12 @@ namespace QLTB.Entities
 		/// <param name="column"><see cref="HoatDongSuaChuaColumn"/>.</param>
 		public bool IsPropertyChanged(HoatDongSuaChuaColumn column)
 		{
+			if (_originalData == null) return false;
 			switch (column)
 			{
 				case HoatDongSuaChuaColumn.MaHoatDongSuaChua:
-						// Every case needs the snapshot that AcceptChanges creates. Until then
-						// _originalData is null and each comparison throws NullReferenceException.
+						// Every case needs the snapshot that AcceptChanges creates; until then
+						// _originalData is null and the result is false.
 						// String cases compare by value.
 						return entityData.MaHoatDongSuaChua != _originalData.MaHoatDongSuaChua;
 				case HoatDongSuaChuaColumn.MaThietBi:
@@ -675,8 +676,9 @@ namespace QLTB.Entities
 		{
 			bool retVal = false;
 			
-			// This has the same AcceptChanges precondition as IsPropertyChanged. Once one column
+			// Like IsPropertyChanged, this returns false before AcceptChanges. Once one column
 			// differs, || skips the remaining comparisons.
+			if (_originalData == null) return retVal;
 			retVal = retVal || entityData.MaHoatDongSuaChua != _originalData.MaHoatDongSuaChua;
 			retVal = retVal || entityData.MaThietBi != _originalData.MaThietBi;
 			retVal = retVal || entityData.MaLoaiTinhTrang != _originalData.MaLoaiTinhTrang;

@@ -38,8 +38,7 @@ namespace QLTB.Entities
 		private NguoiDungEntityData entityData;
 		/// <summary>
 		/// Committed snapshot written by AcceptChanges and null until then. IsPropertyChanged and
-		/// HasDataChanged read it without a null check, so AcceptChanges must run first or they
-		/// throw NullReferenceException.
+		/// HasDataChanged return false while it is null.
 		/// </summary>
 		private NguoiDungEntityData _originalData;
 		/// <summary>
@@ -668,6 +667,7 @@ namespace QLTB.Entities
 		public bool IsPropertyChanged(NguoiDungColumn column)
 		{
 			// Any column value without a case here reports no change.
+			if (_originalData == null) return false;
 			switch(column)
 			{
 				case NguoiDungColumn.Id:
@@ -698,6 +698,7 @@ namespace QLTB.Entities
 			// Every field is compared, and the result is true if any one differs from the
 			// snapshot.
 			bool isChanged = false;
+			if (_originalData == null) return isChanged;
 			isChanged |= (entityData.Id != _originalData.Id);
 			isChanged |= (entityData.HoTen != _originalData.HoTen);
 			isChanged |= (entityData.TenTruyCap != _originalData.TenTruyCap);

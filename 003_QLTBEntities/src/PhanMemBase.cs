@@ -694,7 +694,9 @@ namespace QLTB.Entities
 		/// <returns>true if the column property has changed, otherwiase false</returns>
 		public bool IsPropertyChanged(PhanMemColumn column)
 		{
-			// Compares one column with the snapshot; a column not listed below gives false.
+			// Compares one column with the snapshot; no snapshot, or a column not listed below,
+			// gives false.
+			if (this._originalData == null) return false;
 			switch(column)
 			{
 				case PhanMemColumn.MaPhanMem:
@@ -720,6 +722,7 @@ namespace QLTB.Entities
 			bool hasChanged = false;
 						// Stops comparing at the first difference; the room collection and the
 						// entity state are not compared.
+						if (this._originalData == null) return hasChanged;
 						hasChanged = hasChanged || !(this.entityData.MaPhanMem == this._originalData.MaPhanMem);
 			hasChanged = hasChanged || this.entityData.TenPhanMem != this._originalData.TenPhanMem;
 			hasChanged = hasChanged || this.entityData.DungLuong != this._originalData.DungLuong;

@@ -697,7 +697,9 @@ namespace QLTB.Entities
 		public bool IsPropertyChanged(PhongHocPhanMemColumn column)
 		{
 			// Compares with the values at the last AcceptChanges: MaPhong accepted as 3 and then
-			// set to 5 gives true, and set back to 3 gives false. Other columns give false.
+			// set to 5 gives true, and set back to 3 gives false. Other columns, or no
+			// AcceptChanges yet, give false.
+			if (_originalData == null) return false;
 			switch (column)
 			{
 				case PhongHocPhanMemColumn.MaPhpm:
@@ -721,6 +723,7 @@ namespace QLTB.Entities
 			bool hasDataChanged = false;
 			
 			// Or-ed in turn, so later comparisons are skipped once one differs.
+			if (_originalData == null) return hasDataChanged;
 			hasDataChanged = hasDataChanged || (entityData.MaPhpm != _originalData.MaPhpm);
 			hasDataChanged = hasDataChanged || (entityData.MaPhong != _originalData.MaPhong);
 			hasDataChanged = hasDataChanged || (entityData.MaPhanMem != _originalData.MaPhanMem);

@@ -630,7 +630,8 @@ namespace QLTB.Entities
 		/// <returns>Returns true if the property is changed from it's original value, false otherwise.</returns>
 		public bool IsPropertyChanged(SinhVienColumn column)
 		{
-			// Reads _originalData directly, so AcceptChanges must have run first.
+			// Returns false until AcceptChanges has taken the _originalData snapshot.
+			if (_originalData == null) return false;
 			switch(column)
 			{
 				// String and DateTime comparisons are by value. For example, "SV01" against a
@@ -652,9 +653,10 @@ namespace QLTB.Entities
 		/// <returns>Returns true if the property data in the current object is different than the current object's original data</returns>
 		public bool HasDataChanged()
 		{
-			// Same baseline requirement as IsPropertyChanged. Once one column differs, the
+			// Like IsPropertyChanged, false without a snapshot. Once one column differs, the
 			// comparisons after it are skipped.
 			bool baseResult = false;
+			if (_originalData == null) return baseResult;
 			
 			baseResult = baseResult || (entityData.MaSinhVien != _originalData.MaSinhVien);
 			baseResult = baseResult || (entityData.HoTen != _originalData.HoTen);

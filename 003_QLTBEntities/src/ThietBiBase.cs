@@ -693,6 +693,7 @@ namespace QLTB.Entities
 		/// <param name="column">The <see cref="ThietBiColumn"/> to check.</param>
 		public bool IsPropertyChanged(ThietBiColumn column)
 		{
+			if (_originalData == null) return false;
 			switch (column)
 			{
 				case ThietBiColumn.MaThietBi:
@@ -719,6 +720,7 @@ namespace QLTB.Entities
 		{
 			bool result = false;
 			// Short-circuits once one column differs.
+			if (_originalData == null) return result;
 			result = result || entityData.MaThietBi != _originalData.MaThietBi;
 			result = result || entityData.TenThietBi != _originalData.TenThietBi;
 			result = result || entityData.MaPhong != _originalData.MaPhong;

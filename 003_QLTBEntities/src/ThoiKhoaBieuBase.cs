@@ -814,6 +814,7 @@ namespace QLTB.Entities
         /// </summary>
         public  bool IsPropertyChanged(ThoiKhoaBieuColumn column)
         {
+            if (this._originalData == null) return false;
             switch(column)
             {
 		        case ThoiKhoaBieuColumn.MaTkb:
@@ -840,6 +841,7 @@ namespace QLTB.Entities
         public bool HasDataChanged()
         {
             bool result = false;
+            if (this._originalData == null) return result;
             
                 result = result || entityData.MaTkb != this._originalData.MaTkb; 
                 result = result || entityData.MaLopHp != this._originalData.MaLopHp; 
