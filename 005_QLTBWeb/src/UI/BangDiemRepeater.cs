@@ -212,37 +212,28 @@ namespace QLTB.Web.UI
 						BangDiem entity = (obj as BangDiem);
 						BangDiemItem c = new BangDiemItem(entity);
 
+						// The separator starts every item after the first, so it falls between items.
+						if (this.m_seperatorTemplate != null && count > 0)
+						{
+							this.m_seperatorTemplate.InstantiateIn(c);
+						}
+
 						// Even positions (0, 2, 4...) use ItemTemplate. Odd positions use
 						// AlternatingItemTemplate, or ItemTemplate when none is set.
 						if (m_itemTemplate != null && ( count % 2 == 0 ))
 						{
 							m_itemTemplate.InstantiateIn(c);
-							// The separator goes inside every item, including the last, so it also
-							// appears before the footer.
-							if (this.m_seperatorTemplate != null)
-							{
-								this.m_seperatorTemplate.InstantiateIn(c);
-							}
 						}
 						else
 						{
 							if (m_altenateItemTemplate != null)
 							{
 								m_altenateItemTemplate.InstantiateIn(c);
-								if (m_seperatorTemplate != null)
-								{
-									this.m_seperatorTemplate.InstantiateIn(c);
-								}
 							}
 							else if (m_itemTemplate != null)
 							{
 
 								m_itemTemplate.InstantiateIn(c);
-
-								if (m_seperatorTemplate != null)
-								{
-									m_seperatorTemplate.InstantiateIn(c);
-								}
 
 							}
 							else
@@ -277,6 +268,7 @@ namespace QLTB.Web.UI
 		{
 			// Rebinding on every PreRender rebuilds the rows on each request, postbacks included.
 			base.DataBind();
+			base.OnPreRender(e);
 		}
 
 		/// <summary>

@@ -240,32 +240,23 @@ namespace QLTB.Web.UI
 		
 						CauHinhMailItem item = new CauHinhMailItem(entity);
 						
+						// The separator starts every item after the first, so it falls between rows.
+						if (m_seperatorTemplate != null && columnCount > 0) {
+							m_seperatorTemplate.InstantiateIn(item);
+						}
+						
 						// Even positions (0, 2, 4) use ItemTemplate; odd positions use
 						// AlternatingItemTemplate when set, else ItemTemplate. With five rows and
 						// both set: 0, 2, 4 item, 1 and 3 alternating. With only
 						// AlternatingItemTemplate set, every row uses it.
 						if (m_itemTemplate != null && columnCount%2 == 0) {
 							m_itemTemplate.InstantiateIn(item);
-							
-							// The separator is placed inside the same item after the row content,
-							// so it also follows the last row.
-							if (m_seperatorTemplate != null) {
-								m_seperatorTemplate.InstantiateIn(item);
-							}
 						}
 						else if (m_altenateItemTemplate != null) {
 							m_altenateItemTemplate.InstantiateIn(item);
-							
-							if (m_seperatorTemplate != null) {
-								m_seperatorTemplate.InstantiateIn(item);
-							}
 						}
 						else if (m_itemTemplate != null) {
 							m_itemTemplate.InstantiateIn(item);
-							
-							if (m_seperatorTemplate != null) {
-								m_seperatorTemplate.InstantiateIn(item);
-							}
 						}
 						else {
 							// please use a template
@@ -300,6 +291,7 @@ namespace QLTB.Web.UI
 			// Rebinds just before rendering on every request, so output reflects the data source's
 			// current rows.
 			this.DataBind();
+			base.OnPreRender(e);
 		}
 		
 		/// <summary>

@@ -169,6 +169,13 @@ namespace QLTB.Web.UI
 						entity = dataItem as HoatDongSuaChua;
 						item = new HoatDongSuaChuaItem(entity);
 
+						// Add Seperator, if specified, at the start of every item after the first,
+						// so it falls between rows.
+						if (m_seperatorTemplate != null && iCount > 0)
+						{
+							m_seperatorTemplate.InstantiateIn(item);
+						}
+
 						//
 						// Apply template dependent on item type
 						//
@@ -177,14 +184,6 @@ namespace QLTB.Web.UI
 							// Reached for even indices (0, 2, 4) only while ItemTemplate is set.
 							// Otherwise every row goes to the else branch.
 							m_itemTemplate.InstantiateIn(item);
-
-							// Add Seperator, if specified
-							if (m_seperatorTemplate != null)
-							{
-								// The separator is instantiated into the item itself after the row
-								// content, so the last row is followed by one too.
-								m_seperatorTemplate.InstantiateIn(item);
-							}
 						}
 						else
 						{
@@ -194,22 +193,10 @@ namespace QLTB.Web.UI
 							if (m_altenateItemTemplate != null)
 							{
 								m_altenateItemTemplate.InstantiateIn(item);
-
-								// Add Seperator, if specified
-								if (m_seperatorTemplate != null)
-								{
-									m_seperatorTemplate.InstantiateIn(item);
-								}
 							}
 							else if (m_itemTemplate != null)
 							{
 								m_itemTemplate.InstantiateIn(item);
-
-								// Add Seperator, if specified
-								if (m_seperatorTemplate != null)
-								{
-									m_seperatorTemplate.InstantiateIn(item);
-								}
 							}
 							else
 							{
@@ -252,6 +239,7 @@ namespace QLTB.Web.UI
         {
             // Must call DataBind to get child controls to bind.
             base.DataBind();
+            base.OnPreRender(e);
         }
 
         internal string RenderAtDesignTime()

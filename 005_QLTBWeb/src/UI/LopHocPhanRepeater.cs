@@ -165,6 +165,13 @@ namespace QLTB.Web.UI
 						entity = dataItem as LopHocPhan;
 						item = new LopHocPhanItem(entity);
 
+						// Add Seperator, if specified, at the start of every item after the first,
+						// so it falls between rows.
+						if (m_seperatorTemplate != null && iCount > 0)
+						{
+							m_seperatorTemplate.InstantiateIn(item);
+						}
+
 						//
 						// Apply template dependent on item type
 						//
@@ -173,14 +180,6 @@ namespace QLTB.Web.UI
 							// Even indices (0, 2, 4) use ItemTemplate. With ItemTemplate null,
 							// every index takes the else branch.
 							m_itemTemplate.InstantiateIn(item);
-
-							// Add Seperator, if specified
-							if (m_seperatorTemplate != null)
-							{
-								// The separator is placed inside the same item after its content,
-								// so one also follows the last row.
-								m_seperatorTemplate.InstantiateIn(item);
-							}
 						}
 						else
 						{
@@ -190,22 +189,10 @@ namespace QLTB.Web.UI
 							if (m_altenateItemTemplate != null)
 							{
 								m_altenateItemTemplate.InstantiateIn(item);
-
-								// Add Seperator, if specified
-								if (m_seperatorTemplate != null)
-								{
-									m_seperatorTemplate.InstantiateIn(item);
-								}
 							}
 							else if (m_itemTemplate != null)
 							{
 								m_itemTemplate.InstantiateIn(item);
-
-								// Add Seperator, if specified
-								if (m_seperatorTemplate != null)
-								{
-									m_seperatorTemplate.InstantiateIn(item);
-								}
 							}
 							else
 							{
@@ -248,6 +235,7 @@ namespace QLTB.Web.UI
         {
             // Must call DataBind to get child controls to bind.
             base.DataBind();
+            base.OnPreRender(e);
         }
 
         internal string RenderAtDesignTime()

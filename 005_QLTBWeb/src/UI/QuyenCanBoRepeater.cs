@@ -158,6 +158,13 @@ namespace QLTB.Web.UI
 						
 						QuyenCanBoItem container = new QuyenCanBoItem(_entity);
 						
+						// instantiate seperator at the start of every row after the first, so it
+						// falls between rows
+						if (m_seperatorTemplate != null && index > 0)
+						{
+							m_seperatorTemplate.InstantiateIn(container);
+						}
+						
 						// Even rows (0, 2, 4) use ItemTemplate. Odd rows use
 						// AlternatingItemTemplate, or fall back to ItemTemplate when no alternate
 						// is set. If ItemTemplate is null, even rows also take the alternate.
@@ -165,34 +172,14 @@ namespace QLTB.Web.UI
 						{
 							m_itemTemplate.InstantiateIn(container);
 							
-							// instantiate seperator
-							if (m_seperatorTemplate != null)
-							{
-								// The separator goes inside each row's container after its
-								// content, so it also follows the last row.
-								m_seperatorTemplate.InstantiateIn(container);
-							}
-							
 						}
 						else if (m_altenateItemTemplate != null)
 						{
 							m_altenateItemTemplate.InstantiateIn(container);
-						
-							// instantiate seperator
-							if (m_seperatorTemplate != null)
-							{
-								m_seperatorTemplate.InstantiateIn(container);
-							}
 						}
 						else if (m_itemTemplate != null)
 						{
 							m_itemTemplate.InstantiateIn(container);
-						
-							// instantiate seperator
-							if (m_seperatorTemplate != null)
-							{
-								m_seperatorTemplate.InstantiateIn(container);
-							}
 						}
 						
 						// Added to the tree before DataBind so the container is parented under

@@ -159,39 +159,28 @@ namespace QLTB.Web.UI
 						// Create Item
 						ThoiKhoaBieuItem thoiKhoaBieu = new ThoiKhoaBieuItem(entity);
 
+						// The separator starts every row after the first, so it falls between rows.
+						if(m_seperatorTemplate != null && rowCount > 0)
+						{
+							m_seperatorTemplate.InstantiateIn(thoiKhoaBieu);
+						}
+
 						// Even rows (0, 2, 4) use ItemTemplate and odd rows (1, 3) use
 						// AlternatingItemTemplate, falling back to ItemTemplate. With no
 						// ItemTemplate set, even rows also take the alternating branch.
 						if (m_itemTemplate != null && (rowCount % 2) == 0)
 						{
 							m_itemTemplate.InstantiateIn(thoiKhoaBieu);
-							
-							// The separator goes inside the same item after its content, so it
-							// follows every row, including the last.
-							if(m_seperatorTemplate != null)
-							{
-								m_seperatorTemplate.InstantiateIn(thoiKhoaBieu);
-							}
 						}
 						else
 						{
 							if (m_altenateItemTemplate != null)
 							{
 								m_altenateItemTemplate.InstantiateIn(thoiKhoaBieu);
-							
-								if(m_seperatorTemplate != null)
-								{
-									m_seperatorTemplate.InstantiateIn(thoiKhoaBieu);
-								}
 							}
 							else if (m_itemTemplate != null)
 							{
 								m_itemTemplate.InstantiateIn(thoiKhoaBieu);
-
-								if(m_seperatorTemplate != null)
-								{
-									m_seperatorTemplate.InstantiateIn(thoiKhoaBieu);
-								}
 							}
 						}
 
