@@ -84,6 +84,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
 
         protected void chkTrangThai_OnCheckedChanged(object sender, EventArgs e)
         {
+            Pager1.CurrentIndex = 1;
             BindLienHe(Pager1.CurrentIndex);
         }
 

@@ -106,6 +106,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
 
         protected void chkTrangThai_OnCheckedChanged(object sender, EventArgs e)
         {
+            Pager1.CurrentIndex = 1;
             BindLienHe(Pager1.CurrentIndex);
         }
 
