@@ -156,13 +156,19 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
                 // the machine selectable.
                 string query = string.Empty;
                 conn.Open();
-                query = "UPDATE ThietBi SET TrangThai = 0 where MaThietBi = @MaThietBi";
-                SqlCommand command = new SqlCommand();
-                command.Connection = conn;
-                command.CommandText = query;
-                command.Parameters.AddWithValue("@MaThietBi", H_MaThietBi.Value);
-                command.ExecuteNonQuery();
-                conn.Close();
+                try
+                {
+                    query = "UPDATE ThietBi SET TrangThai = 0 where MaThietBi = @MaThietBi";
+                    SqlCommand command = new SqlCommand();
+                    command.Connection = conn;
+                    command.CommandText = query;
+                    command.Parameters.AddWithValue("@MaThietBi", H_MaThietBi.Value);
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    conn.Close();
+                }
                 // "0" is the placeholder item BindLoaiTinhTrang puts at the top.
                 cboLoaiTinhTrang.SelectedValue = "0";
                 txtGhiChu.Text = "";
@@ -216,14 +222,20 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
                     // The shared connection is opened and closed around each command, so each
                     // position is written on its own.
                     conn.Open();
-                    query = "UPDATE ThietBi SET ViTri = @ViTri where MaThietBi = @MaThietBi";
-                    SqlCommand command = new SqlCommand();
-                    command.Connection = conn;
-                    command.CommandText = query;
-                    command.Parameters.AddWithValue("@ViTri", counter[i]);
-                    command.Parameters.AddWithValue("@MaThietBi", MaThietBi[i]);
-                    command.ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        query = "UPDATE ThietBi SET ViTri = @ViTri where MaThietBi = @MaThietBi";
+                        SqlCommand command = new SqlCommand();
+                        command.Connection = conn;
+                        command.CommandText = query;
+                        command.Parameters.AddWithValue("@ViTri", counter[i]);
+                        command.Parameters.AddWithValue("@MaThietBi", MaThietBi[i]);
+                        command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
 
                 }
 

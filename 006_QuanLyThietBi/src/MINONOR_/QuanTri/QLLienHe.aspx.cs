@@ -73,13 +73,19 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
 
             string sSQL = string.Empty;
             conn.Open();
-            sSQL = "UPDATE LienHe SET TrangThai = 1 where MaLienHe = @MaLienHe";
-            SqlCommand comm = new SqlCommand();
-            comm.Connection = conn;
-            comm.CommandText =sSQL ;
-            comm.Parameters.AddWithValue("@MaLienHe", Entity.MaLienHe);
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                sSQL = "UPDATE LienHe SET TrangThai = 1 where MaLienHe = @MaLienHe";
+                SqlCommand comm = new SqlCommand();
+                comm.Connection = conn;
+                comm.CommandText =sSQL ;
+                comm.Parameters.AddWithValue("@MaLienHe", Entity.MaLienHe);
+                comm.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
             GiaiDap Enti = DataRepository.GiaiDapProvider.GetByMaLienHe(Convert.ToInt32(H_LienHeId.Value));
             if (Enti != null)
             {

@@ -360,15 +360,21 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
 
                 string Sql = String.Empty;
                 conn.Open();
-                // Only "1" or "0" is placed in the SQL text; the device id is passed as a
-                // parameter.
-                Sql = "UPDATE ThietBi SET TrangThai = " + (chkTrangThai.Checked? "1" : "0") + " where MaThietBi = @MaThietBi";
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = conn;
-                cmd.CommandText = Sql;
-                cmd.Parameters.AddWithValue("@MaThietBi", H_MaThietBi.Value);
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try
+                {
+                    // Only "1" or "0" is placed in the SQL text; the device id is passed as a
+                    // parameter.
+                    Sql = "UPDATE ThietBi SET TrangThai = " + (chkTrangThai.Checked? "1" : "0") + " where MaThietBi = @MaThietBi";
+                    SqlCommand cmd = new SqlCommand();
+                    cmd.Connection = conn;
+                    cmd.CommandText = Sql;
+                    cmd.Parameters.AddWithValue("@MaThietBi", H_MaThietBi.Value);
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    conn.Close();
+                }
 
                 // After a save the form is reset to the default entries ("0") and the lists
                 // rebound. Page_Load does nothing more on a postback because of its IsPostBack

@@ -252,20 +252,26 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             FileUpload1.SaveAs(FolderPath);
             OleDbConnection conn = new OleDbConnection(strConn);
 
-            if (conn.State == ConnectionState.Closed)
+            try
             {
-                conn.Open();
+                if (conn.State == ConnectionState.Closed)
+                {
+                    conn.Open();
+                }
+
+                OleDbCommand cmd = new OleDbCommand(SqlStr, conn);
+                OleDbDataAdapter myData = new OleDbDataAdapter(cmd);
+                DataSet ds = new DataSet();
+                myData.Fill(ds);
+
+                //Binds the Gridview with the help of dataset
+                gvExcelFile.DataSource = ds.Tables[0];
+                gvExcelFile.DataBind();
             }
-
-            OleDbCommand cmd = new OleDbCommand(SqlStr, conn);
-            OleDbDataAdapter myData = new OleDbDataAdapter(cmd);
-            DataSet ds = new DataSet();
-            myData.Fill(ds);
-
-            //Binds the Gridview with the help of dataset
-            gvExcelFile.DataSource = ds.Tables[0];
-            gvExcelFile.DataBind();
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
             int count = gvExcelFile.Rows.Count;
             bool InsertAction = false;
             foreach (GridViewRow row in gvExcelFile.Rows)
