@@ -131,7 +131,7 @@ namespace _elriLix.App_Code
         {
             string strRandomID = string.Empty;
 
-            System.Random Ran = new System.Random();
+            System.Random Ran = new System.Random(RandomNumber(0, int.MaxValue));
             int SIZE = Ran.Next(MinSize, MaxSize + 1);
 
             for (int i = 1; i <= SIZE; i++)
