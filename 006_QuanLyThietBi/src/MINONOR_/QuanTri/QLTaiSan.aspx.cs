@@ -285,10 +285,10 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                 ThietBi.MaPhong = Convert.ToInt32(Server.HtmlDecode(row.Cells[0].Text).Trim());
                 ThietBi.TrangThai = true;
                 int TotalRow = 0;
-                // A device in the same room whose name contains the imported name is updated
-                // instead of inserted, and only the first match. Quotes are doubled so the name
-                // stays inside the SQL literal.
-                TList<ThietBi> lstThietBi = DataRepository.ThietBiProvider.GetPaged("(TenThietBi like '%" + ThietBi.TenThietBi.Replace("'", "''") + "%' and "
+                // A device in the same room with the imported name is updated instead of inserted,
+                // and only the first match. Quotes are doubled so the name stays inside the SQL
+                // literal.
+                TList<ThietBi> lstThietBi = DataRepository.ThietBiProvider.GetPaged("(TenThietBi = '" + ThietBi.TenThietBi.Replace("'", "''") + "' and "
                     + "MaPhong = " + ThietBi.MaPhong + ")", "", 0, 0, out TotalRow);
                 if (lstThietBi.Count == 0)
                 {
@@ -316,7 +316,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
         }
         protected void cmdSave_OnClick(object sender, EventArgs e)
         {
-            bool InsertAction = false;
+            bool InsertAction = true;
             foreach (RepeaterItem item in rpDanhSachThietBi.Items)
             {
                 string a = ((TextBox)item.FindControl("txtTenThietBi")).Text;
@@ -337,10 +337,10 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                         ThietBi.NgaySuDung = DateTime.ParseExact(Common.StandardString(c), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     ThietBi.TrangThai = true;
-                    InsertAction = DataRepository.ThietBiProvider.Insert(ThietBi);
+                    InsertAction &= DataRepository.ThietBiProvider.Insert(ThietBi);
                 }
             }
-            // Only the last inserted row decides the message; earlier failures are not reported.
+            // Any failed row gives the failure message.
             if (!InsertAction)
             {
                 ScriptManager.RegisterStartupScript(upPanel1, this.GetType(), "Thất Bại", "alert('Cập nhật không thành công!');", true);
