@@ -212,6 +212,12 @@ namespace QLTB.Tests.Site
 			Assert.Contains("Thay nguồn " + n, Row(web, "Báo hỏng " + n + "-1<"));
 			Assert.Equal("Thay nguồn " + n + " 2025-03-05", Sql("SELECT c.HuongGiaiQuyet + ' ' + CONVERT(varchar(10), h.NgayCapNhat, 120) FROM ChiTietHoatDongSuaChua c JOIN HoatDongSuaChua h ON h.MaHoatDongSuaChua = c.MaHoatDongSuaChua WHERE h.GhiChu = @p0 AND c.MaCanBoQuanLy = @p1", "Báo hỏng " + n + "-1", staff));
 			Assert.Equal(true, Sql("SELECT TrangThai FROM ThietBi WHERE MaThietBi = @p0", d40));
+
+			// a room with fewer than forty devices fills row one only
+			Room(n + "b", staff, 3);
+			web.Get("/MINONOR_/QuanTri/QLSuaChua.aspx");
+			web.PostBack(In(web, "Phòng " + n + "b", "cmdPhong"), "");
+			Assert.Contains("<span class=\"vitri\">3,2,1</span>", web.Html);
 		}
 
 		[Fact]

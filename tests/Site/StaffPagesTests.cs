@@ -68,6 +68,14 @@ namespace QLTB.Tests.Site
 			Assert.Equal("1", web.Text("lblThongBao"));
 			Assert.Equal("1", web.Text("lblTienTrinh"));
 			Assert.Contains("Chuột không nhận " + staff, web.Html);
+
+			// a room with fewer than forty machines fills row one only
+			int nho = NewRoom(staff, 3);
+			web.Get("/MINONOR_/BaoCao/TinhTrangHoatDong.aspx");
+			web.Set("cboPhongHoc", nho.ToString());
+			web.PostBack("cboPhongHoc", "");
+			Assert.Contains("(3 máy)", web.Html);
+			Assert.Contains("<span id=\"vitri1\">3,2,1</span>", web.Html);
 		}
 
 		/// <summary>The page's own part of a CanBoMaster page, after the master's dashboard and menu.</summary>
@@ -123,6 +131,7 @@ namespace QLTB.Tests.Site
 
 			web.Set("cboPhongHoc", a.ToString());
 			web.PostBack("cboPhongHoc", "");
+			web.PostBack("ContentPlaceHolder1$Pager1", "2");
 			web.Set("chkTrangThai", "on");
 			web.PostBack("chkTrangThai", "");
 			Assert.Contains("Hỏng A1.", Main(web));
@@ -230,6 +239,11 @@ namespace QLTB.Tests.Site
 
 			web.Click("cmdPrint");
 			Assert.Contains("PrintDiv()", web.Html);
+
+			// a room with no devices and no reports is rated normal
+			NewRoom(staff, 0);
+			web.Get("/MINONOR_/BaoCao/Tong_Hop_Bao_Cao.aspx");
+			Assert.Contains("<td>Bình thường</td>", Regex.Match(web.Html, "<h3>P0 " + staff + "</h3>.*?(?=<h3>|<h2>)", RegexOptions.Singleline).Value);
 		}
 
 		[Fact]
