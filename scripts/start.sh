@@ -2,7 +2,7 @@
 # Builds QLTB and starts it on 127.0.0.1: the SQL Server stand-in, the site under Debian's
 # mono-fastcgi-server4, and nginx in front of it. Prints the URL. Stop it with scripts/stop.sh.
 # QLTB_WEB_PORT (8080) and QLTB_DATA (.run/QLTB.db) may be set; the stand-in's port, 14330, is
-# the one in 006_QuanLyThietBi/src/web.config and tests/App.config.
+# the one in QuanLyThietBi/src/web.config and tests/App.config.
 set -euo pipefail
 top=$(cd "$(dirname "$0")/.." && pwd)
 run="$top/.run"
@@ -25,7 +25,7 @@ dotnet "$top/stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll" --port "$sq
 echo $! > "$run/sqlserver.pid"
 wait_for "$run/sqlserver.log" "listening on" 60
 
-MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$top/006_QuanLyThietBi/src" \
+MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$top/QuanLyThietBi/src" \
 	/socket=tcp:127.0.0.1:$fcgi_port > "$run/fastcgi.log" 2>&1 &
 echo $! > "$run/fastcgi.pid"
 
@@ -46,7 +46,7 @@ http {
 	include /etc/nginx/mime.types;
 	server {
 		listen 127.0.0.1:$web_port;
-		root $top/006_QuanLyThietBi/src;
+		root $top/QuanLyThietBi/src;
 		index Default.aspx;
 		location ^~ /bin/ { return 404; }
 		location / {

@@ -179,7 +179,7 @@ namespace QLTB.Tests.Site
 		public void PlaceholderChoiceIsRefusedAndLogged()
 		{
 			string[] l = Lookups();
-			string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../006_QuanLyThietBi/src/LogInfo/MINONOR.log");
+			string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../QuanLyThietBi/src/LogInfo/MINONOR.log");
 			long before = File.Exists(log) ? new FileInfo(log).Length : 0;
 			WebClient web = Admin("/MINONOR_/DanhMuc/DMPhongHoc.aspx");
 			web.Set("txtTen", "Phòng " + l[0]);
