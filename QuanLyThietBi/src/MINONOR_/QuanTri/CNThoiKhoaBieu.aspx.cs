@@ -13,12 +13,10 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            var postBack = IsPostBack;
-            if (!postBack)
+            if (!IsPostBack)
             {
                 BindCatalog.BindPhongHoc(cboPhong);
-                postBack = Request.QueryString["id"] != null;
-                if (postBack)
+                if (Request.QueryString["id"] != null)
                 {
                     H_CatalogId.Value = Request.QueryString["id"].ToString();
                     BindData1(Convert.ToInt32(H_CatalogId.Value));
@@ -48,8 +46,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             bool result = false;
             try
             {
-                bool postBack = DataRepository.LopHocPhanProvider.GetByMaLopHp(txtMaLopHP.Text) != null;
-                if (!postBack)
+                if (DataRepository.LopHocPhanProvider.GetByMaLopHp(txtMaLopHP.Text) == null)
                 {
                     ScriptManager.RegisterStartupScript(UpdatePanel1, this.GetType(), "Thất Bại", Constant.LOPHOCPHAN_KHONGTONTAI, true);
                 }
@@ -65,8 +62,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                     entity.MaLopHp = txtMaLopHP.Text;                
                     entity.ThoiGianBatDau = DateTime.ParseExact(Common.StandardString(txtThoiGian.Text), "dd/MM/yyyy", CultureInfo.InvariantCulture);    
                 
-                    postBack = entity.MaTkb == 0;
-                    if (postBack)
+                    if (entity.MaTkb == 0)
                     {
                         result = DataRepository.ThoiKhoaBieuProvider.Insert(entity);
                     }
@@ -124,8 +120,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
         {
             if (Convert.ToInt32(txtDenTiet.Text) == 0)
                 return;
-            var postBack = Convert.ToInt32(txtDenTiet.Text)<=Convert.ToInt32(txtTuTiet.Text);
-            if (!postBack)
+            if (Convert.ToInt32(txtDenTiet.Text) > Convert.ToInt32(txtTuTiet.Text))
                 txtDenTiet.Text = (Convert.ToInt32(txtDenTiet.Text) - 1).ToString();
         }
 
