@@ -327,7 +327,7 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             // TrangThai on the report is always stored as false here; the device's working state
             // goes to ThietBi further down.
             hdsc.TrangThai = false;
-            // NgayCapNhat was kept as dd/MM/yyyy (Common.thayTheChuoiNgay swapped day and month for days 1-11).
+            // NgayCapNhat was kept as dd/MM/yyyy.
             hdsc.NgayCapNhat = DateTime.ParseExact(Common.StandardString(H_NgayCapNhat.Value), "dd/MM/yyyy", CultureInfo.InvariantCulture);
             hdsc.GhiChu = txtGhiChu.Text;
             hdsc.MaCanBo = cboCanBo.SelectedValue;
