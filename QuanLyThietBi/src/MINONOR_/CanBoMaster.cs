@@ -54,7 +54,7 @@ namespace QuanLyThietBi.MINONOR_
 
                 if (myCookie != null)
                 {
-                    QLTB.Entities.CanBo objCanBo = DataRepository.CanBoProvider.GetByTenTruyCap(myCookie.Values["UserName"]);
+                    QLTB.Entities.CanBo objCanBo = DataRepository.CanBoProvider.GetByTenTruyCap(Common.GetKeyUserInfo("TenTruyCap"));
                     if (objCanBo != null)
                         lblFullName.Text = objCanBo.HoTen + "(" + objCanBo.MaCanBo + ")";
                 }

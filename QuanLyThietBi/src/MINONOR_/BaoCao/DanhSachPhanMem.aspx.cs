@@ -22,7 +22,7 @@ namespace QuanLyThietBi.MINONOR_.BaoCao
                     HttpCookie homeCookie = Request.Cookies.Get("UserNameAndPassword");
                     if (homeCookie != null)
                     {
-                        CanBo objCanBo = DataRepository.CanBoProvider.GetByTenTruyCap(homeCookie.Values["UserName"]);
+                        CanBo objCanBo = DataRepository.CanBoProvider.GetByTenTruyCap(_elriLix.App_Code.Common.GetKeyUserInfo("TenTruyCap"));
                         if (objCanBo != null && objCanBo.MaQuyen == 2)
                         {
                             cmdTaoPhanMem.Visible = true;
