@@ -153,6 +153,11 @@ namespace QLTB.Tests.Site
 			Assert.Contains("Tên truy cập đã tồn tại", web.Html);
 			Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM NguoiDung WHERE TenTruyCap = 'admin'")));
 
+			// a new full name with the password box left empty keeps the password
+			web.PostBack(Row(web, c) + "$cmdSelect", "");
+			web.Set("txtHoTen", "Quản trị mới " + c);
+			web.Click("cmdSave");
+			Assert.Contains("alert('Cập nhật thành công!')", web.Html);
 			Assert.Equal("/MINONOR_/HomeAdmin.aspx", LogIn(c, "mk" + c).Url.AbsolutePath);
 		}
 

@@ -155,6 +155,13 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
                     entity.TenTruyCap = tenTruyCap;
                     entity.MaTruyCap = Common.EncryptMD5(matruycap);
                     entity.MatKhau = Common.EncryptMD5(matkhau);
+                    if (matkhau == "" && entity.Id != 0)
+                    {
+                        //Mật khẩu để trống khi cập nhật: giữ mật khẩu cũ
+                        NguoiDung cu = DataRepository.NguoiDungProvider.GetById(entity.Id);
+                        entity.MaTruyCap = cu.MaTruyCap;
+                        entity.MatKhau = cu.MatKhau;
+                    }
                     entity.HoTen = txtHoTen.Text;
                     entity.NgayCapNhat = Common.GetServerDateTime();
 
