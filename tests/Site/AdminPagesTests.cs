@@ -221,7 +221,7 @@ namespace QLTB.Tests.Site
 		}
 
 		[Fact]
-		public void EquipmentOfARoomIsListedPagedAndSeveralRowsAdded()
+		public void EquipmentOfARoomIsListedPagedDeletedAndSeveralRowsAdded()
 		{
 			string n = Unique();
 			int phong = Room(n, Staff(n), 11);
@@ -231,6 +231,8 @@ namespace QLTB.Tests.Site
 			Assert.DoesNotContain("Máy " + n + "-1<", H(web));
 			web.PostBack("Pager1", "2");
 			Assert.Contains("Máy " + n + "-1<", H(web));
+			web.Click(In(web, "Máy " + n + "-1<", "cmdDelete"));
+			Assert.Equal(0, Sql("SELECT COUNT(*) FROM ThietBi WHERE MaPhong = @p0 AND TenThietBi = @p1", phong, "Máy " + n + "-1"));
 
 			// Three rows are added, the middle one removed again, then the rest saved.
 			web.Click("cmdLuu");

@@ -365,8 +365,9 @@ namespace QuanLyThietBi.MINONOR_.QuanTri
             if (e.CommandName == "Delete")
             {
                 int maTheiBi = Convert.ToInt32(e.CommandArgument);
-                // The device is only loaded here; the list is then bound again.
+                // The device is loaded, then deleted; the list is then bound again.
                 ThietBi ThietBi = DataRepository.ThietBiProvider.GetByMaThietBi(maTheiBi);
+                DataRepository.ThietBiProvider.Delete(maTheiBi);
                 BindThietBi(Pager1.CurrentIndex);
                 BindPhongHoc();
             }
