@@ -1,10 +1,13 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Web.UI;
+using System.Web.UI.WebControls;
 using QLTB.Data;
 using QLTB.Entities;
 using QLTB.Tests.Data;
 using QLTB.Tests.Site;
+using QLTB.Web.UI;
 using Xunit;
 
 namespace QLTB.Tests.Web
@@ -12,7 +15,8 @@ namespace QLTB.Tests.Web
 	/// <summary>
 	/// The web library (005) through its example page on the started site: a ThietBiDataSource
 	/// under a GridView of 3 rows a page (?m= picks the select method; txtMaPhong feeds its
-	/// ThietBiFilters), and a PhanMemRepeater over a PhanMemDataSource (GetAll).
+	/// ThietBiFilters), and a PhanMemRepeater over a PhanMemDataSource (GetAll); the repeater also
+	/// rebuilt alone, as on a postback.
 	/// </summary>
 	public class ThuVienWebTests
 	{
@@ -97,6 +101,24 @@ namespace QLTB.Tests.Web
 			web.Get(Page + "?m=Get&id=0");
 			Assert.Empty(Rows(web));
 			Assert.Contains("Không có thiết bị nào.", web.Html);
+		}
+
+		/// <summary>A PhanMemRepeater rebuilt as on a postback: CompositeDataBoundControl passes the stored item count, unbound.</summary>
+		class PostedRepeater : PhanMemRepeater
+		{
+			public int Rebuild(int items)
+			{
+				ChildControlsCreated = true;
+				return CreateChildControls(new object[items], false);
+			}
+		}
+
+		[Fact]
+		public void APostbackRebuildsTheRepeaterItemsSoTheirControlsRaiseEvents()
+		{
+			PostedRepeater repeater = new PostedRepeater { ItemTemplate = new CompiledTemplateBuilder(item => item.Controls.Add(new Button { ID = "cmdChon" })) };
+			Assert.Equal(2, repeater.Rebuild(2));
+			Assert.Equal(2, repeater.Controls.Cast<Control>().Count(item => item.FindControl("cmdChon") != null));
 		}
 
 		[Fact]

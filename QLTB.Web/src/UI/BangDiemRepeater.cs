@@ -190,9 +190,9 @@ namespace QLTB.Web.UI
 		{
 			int count = 0;
 
-			// Child controls are built only while data binding; on any other call nothing is
-			// created and 0 is returned.
-			if (dataBinding)
+			// Child controls are built while data binding, and rebuilt unbound from the item count
+			// on a postback, so controls in the templates raise their events.
+			if (dataBinding || dataSource != null)
 			{
 				//前缀
 				if (m_headerTemplate != null)
@@ -245,7 +245,8 @@ namespace QLTB.Web.UI
 						this.Controls.Add(c);
 						// Each item is bound after it is added, so data-binding expressions in the
 						// template resolve against that item's entity.
-						c.DataBind();
+						if (dataBinding)
+							c.DataBind();
 
 						count++;
 					}

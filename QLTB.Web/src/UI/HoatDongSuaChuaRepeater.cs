@@ -130,15 +130,15 @@ namespace QLTB.Web.UI
         }
 
         /// <summary>
-        /// Items are created only when dataBinding is true. A call with false, or a null data
-        /// source, yields no items and a count of 0, while header and footer still depend on
-        /// dataBinding.
+        /// Items are created and bound when dataBinding is true, and created unbound from the item
+        /// count on a postback (dataBinding false). A null data source yields no items and a count
+        /// of 0.
         /// </summary>
         protected override int CreateChildControls(IEnumerable dataSource, bool dataBinding)
         {
             int iCount = 0;
 
-            if (dataBinding)
+            if (dataBinding || dataSource != null)
             {
                 //
                 // Add header
@@ -211,7 +211,8 @@ namespace QLTB.Web.UI
 
 						// Ensure DataBind called so that databinding in the template will 
 						// evaluate
-						item.DataBind();
+						if (dataBinding)
+							item.DataBind();
 						
 						// Counts every data item, including rows left empty. This value drives the
 						// odd/even choice and is the return value.

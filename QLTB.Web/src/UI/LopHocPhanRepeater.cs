@@ -128,14 +128,14 @@ namespace QLTB.Web.UI
         }
 
         /// <summary>
-        /// Children are built only while binding. When dataBinding is false, nothing is created and
-        /// 0 is returned. The count covers data items only, not the header or footer.
+        /// Children are built while binding, and rebuilt unbound from the item count on a postback
+        /// (dataBinding false). The count covers data items only, not the header or footer.
         /// </summary>
         protected override int CreateChildControls(IEnumerable dataSource, bool dataBinding)
         {
             int iCount = 0;
 
-            if (dataBinding)
+            if (dataBinding || dataSource != null)
             {
                 //
                 // Add header
@@ -207,7 +207,8 @@ namespace QLTB.Web.UI
 
 						// Ensure DataBind called so that databinding in the template will 
 						// evaluate
-						item.DataBind();
+						if (dataBinding)
+							item.DataBind();
 						
 						// Incremented even when no template applied, so alternation follows data
 						// position.

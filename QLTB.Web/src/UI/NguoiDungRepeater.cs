@@ -276,9 +276,9 @@ namespace QLTB.Web.UI
 			// This value is what CreateChildControls returns as the number of items created.
 			int itemCount = 0;
 			
-			// Nothing is rebuilt when dataBinding is false; on postback without a DataBind the
-			// control stays empty.
-			if (dataBinding)
+			// When dataBinding is false (a postback) the items are rebuilt unbound from the item
+			// count, so controls in the templates raise their events.
+			if (dataBinding || dataSource != null)
 			{
 				
 				// Create header
@@ -328,7 +328,8 @@ namespace QLTB.Web.UI
 						Controls.Add(item);
 						
 						// populate the items with their data
-						item.DataBind();
+						if (dataBinding)
+							item.DataBind();
 						
 						// Counted even when no template produced output.
 						itemCount++;

@@ -213,9 +213,9 @@ namespace QLTB.Web.UI
 			// count.
 			int columnCount = 0;
 
-			// On the non-binding path nothing is created and 0 is returned; the tree exists only
-			// after a DataBind, which OnPreRender performs on every request.
-			if (dataBinding) 
+			// On the non-binding path (a postback) the same tree is rebuilt from the item count,
+			// unbound, so controls in the templates raise their events; OnPreRender binds it again.
+			if (dataBinding || dataSource != null) 
 			{
 				// Header
 				if (m_headerTemplate != null) {
@@ -263,7 +263,8 @@ namespace QLTB.Web.UI
 						// Added to the tree before binding, so binding expressions run with the
 						// item already under this naming container.
 						this.Controls.Add(item);
-						item.DataBind();
+						if (dataBinding)
+							item.DataBind();
 						
 						columnCount++;
 					}

@@ -135,9 +135,9 @@ namespace QLTB.Web.UI
 			// Counts data rows only. The header and footer are excluded, and this count is the
 			// return value.
 			int index = 0;
-			// When not data-binding, nothing is built and 0 is returned. Rows appear only after a
-			// DataBind, which OnPreRender performs on every request.
-			if (dataBinding)
+			// When not data-binding (a postback), the rows are rebuilt unbound from the item count,
+			// so controls in the templates raise their events; OnPreRender binds them again.
+			if (dataBinding || dataSource != null)
 			{
 				// instantiate header
 				if (m_headerTemplate != null)
@@ -186,7 +186,8 @@ namespace QLTB.Web.UI
 						// this naming container when binding expressions evaluate.
 						this.Controls.Add(container);
 						
-						container.DataBind();
+						if (dataBinding)
+							container.DataBind();
 						
 						// Incremented even when no template was instantiated, so empty containers
 						// still count as rows.

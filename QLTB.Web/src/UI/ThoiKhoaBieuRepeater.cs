@@ -132,9 +132,9 @@ namespace QLTB.Web.UI
 			// Counts data rows only; the header and footer are not included in the returned value.
 			int rowCount = 0;
 
-			// Without data binding nothing is created and zero is returned, so the rows exist only
-			// on requests that bind.
-			if (dataBinding == true)
+			// Without data binding (a postback) the rows are rebuilt unbound from the item count,
+			// so controls in the templates raise their events.
+			if (dataBinding == true || dataSource != null)
 			{
 				// create Header template
 				if(m_headerTemplate != null)
@@ -188,7 +188,8 @@ namespace QLTB.Web.UI
 						// expressions run with it already under this naming container.
 						this.Controls.Add(thoiKhoaBieu);
 
-						thoiKhoaBieu.DataBind();
+						if (dataBinding)
+							thoiKhoaBieu.DataBind();
 						rowCount++;
 					}
 				}
